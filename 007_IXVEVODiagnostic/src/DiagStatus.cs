@@ -1,0 +1,7 @@
+namespace IXVEVO.Diagnostic
+{
+	/// <summary>
+	/// Status of a diagnostic test
+	/// </summary>
+	public enum DiagStatus { Blue, Green, Yellow, Red };
+}

@@ -1,0 +1,92 @@
+namespace SystemInfoFxControls {
+    using System.Diagnostics;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Globalization;
+    using System.Xml;
+    using System.Windows.Data;
+    using System.Windows.Resources;
+    using System.Windows.Markup;
+    using HelpPane;
+    using System.Web;
+    using SystemInfoFxControls.Properties;
+
+    /// <summary>
+    /// Interaction logic for SIDrivers.xaml
+    /// </summary>
+    public partial class SIDrivers : DockPanel {
+        public SIDrivers() {
+            InitializeComponent();
+            loadDictionary();
+        }
+
+        public void doPrint(object sender, RoutedEventArgs e) {
+            PrintDialog p = new PrintDialog();
+            p.PageRangeSelection = PageRangeSelection.AllPages;
+            p.UserPageRangeEnabled = true;
+            p.ShowDialog();
+        }
+
+        /// <summary>
+        /// Three label providers get the same localized document, because this panel also shows
+        /// installed-program labels.
+        /// </summary>
+        public void loadDictionary() {
+            try {
+                clsSIData sidata = new clsSIData();
+                CultureInfo ci = new CultureInfo(sidata.getAslLanguage());
+
+                SystemInfoFxControls.Properties.Resources.Culture = ci;
+                XmlDocument systemInfoItems = new XmlDocument();
+                systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
+
+                XmlDataProvider x = this.FindResource("Page_SIDrivers") as XmlDataProvider;
+                XmlDataProvider y = this.FindResource("Page_SIInstalledPrograms") as XmlDataProvider;
+                XmlDataProvider z = this.FindResource("Page_SIMaster") as XmlDataProvider;
+                x.Document = systemInfoItems;
+				y.Document = systemInfoItems;
+				z.Document = systemInfoItems;
+
+
+
+                XmlDocument doc = new XmlDocument();
+                // If the file is missing, the catch leaves every provider here unbound, including
+                // the label providers set above only if they came first.
+                doc.Load("SystemInfoAA.xml");
+
+                XmlDataProvider dp0 = this.FindResource("HP_SystemDriver") as XmlDataProvider;
+
+                dp0.Document = doc;
+            } catch { }
+        }
+
+        public void getStart(object sender, RoutedEventArgs e) {
+            // A new help pane COM object is created on every click, and COM errors are not caught
+            // here.
+            HxHelpPane hp = new HxHelpPaneClass();
+            hp.DisplayTask("mshelp://windows/?id=d360ec81-0dd6-480f-a180-746dc6a12f00");
+        }
+
+        /// <summary>
+        /// Opens the same help topic as getStart.
+        /// </summary>
+        public void getRunning(object sender, RoutedEventArgs e) {
+            HxHelpPane hp = new HxHelpPaneClass();
+            hp.DisplayTask("mshelp://windows/?id=d360ec81-0dd6-480f-a180-746dc6a12f00");
+        }
+
+        public void getInstalled(object sender, RoutedEventArgs e) {
+            try {
+                // Errors from starting Control Panel are swallowed, so a failed launch shows
+                // nothing.
+                Process.Start("control.exe", "/name Microsoft.programsandfeatures");
+            } catch { }
+        }
+        public void getFeatures(object sender, RoutedEventArgs e) {
+            try {
+                Process.Start("optionalfeatures.exe");
+            } catch { }
+
+        }
+    }
+}

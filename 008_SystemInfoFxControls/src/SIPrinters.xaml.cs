@@ -1,0 +1,67 @@
+namespace SystemInfoFxControls {
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Globalization;
+    using System.Windows.Data;
+    using System.Xml;
+    using HelpPane;
+    using System.Web;
+    using SystemInfoFxControls.Properties;
+
+    /// <summary>
+    /// Interaction logic for SIPrinters.xaml
+    /// </summary>
+    public partial class SIPrinters : DockPanel {
+        public SIPrinters() {
+            InitializeComponent();
+            loadDictionary();
+        }
+
+        /// <summary>
+        /// Handler for the Loaded event wired in the XAML; it does nothing.
+        /// </summary>
+        public void load(object sender, RoutedEventArgs e) {
+        }
+
+        public void loadDictionary() {
+            try {
+
+                clsSIData sidata = new clsSIData();
+                CultureInfo ci = new CultureInfo(sidata.getAslLanguage());
+
+                // This static culture also drives every other panel that reads Resources
+                // afterwards.
+                SystemInfoFxControls.Properties.Resources.Culture = ci;
+                XmlDocument systemInfoItems = new XmlDocument();
+                systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
+
+                XmlDataProvider x = this.FindResource("Page_SIPrinters") as XmlDataProvider;
+				x.Document = systemInfoItems;
+
+
+
+				XmlDocument doc = new XmlDocument();
+                // The path is relative to the working directory; if the load fails, the printer
+                // list stays unbound.
+                doc.Load("SystemInfoAA.xml");
+
+				XmlDataProvider dp0 = this.FindResource("Win32_Printer") as XmlDataProvider;
+				dp0.Document = doc;
+
+
+            } catch { }
+        }
+
+        public void doPrint(object sender, RoutedEventArgs e) {
+            PrintDialog p = new PrintDialog();
+            p.PageRangeSelection = PageRangeSelection.AllPages;
+            p.UserPageRangeEnabled = true;
+            // The result is ignored, so choosing Print sends nothing.
+            p.ShowDialog();
+        }
+
+
+
+
+    }
+}
