@@ -7,6 +7,12 @@ namespace HP.ActiveSupportLibrary
 {
     public partial class ActiveSupportLibrary
     {
+        public enum aslApplication
+        {
+            BackgroundApp,
+            healthCheck
+        }
+
         public ActiveSupportLibrary()
         {
         }
