@@ -1,0 +1,63 @@
+using System.Xml;
+using System.Windows;
+using System.Windows.Data;
+
+using System.Globalization;
+
+namespace SystemInfoFxControls
+{
+	/// <summary>
+	/// Interaction logic for SIHotfixes.xaml
+	/// </summary>
+
+	public partial class SIHotfixes : System.Windows.Controls.DockPanel
+	{
+
+		public SIHotfixes()
+		{
+			this.InitializeComponent();
+            loadDictionary();
+		}
+
+        public void loadDictionary()
+        {
+            try
+            {
+                clsSIData siData = new clsSIData();
+                CultureInfo CI = new CultureInfo(siData.getAslLanguage());
+
+                SystemInfoFxControls.Properties.Resources.Culture = CI;
+
+                XmlDocument xmlRes = new XmlDocument();
+                xmlRes.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
+
+                XmlDataProvider xmldpSIHotfixes = (XmlDataProvider)FindResource("Page_SIHotfixes");
+                XmlDataProvider xmldpSIMaster = (XmlDataProvider)FindResource("Page_SIMaster");
+
+                xmldpSIHotfixes.Document = xmlRes;
+                xmldpSIMaster.Document = xmlRes;
+
+                XmlDocument xmlSI = new XmlDocument();
+                xmlSI.XmlResolver = null;
+
+                xmlSI.Load("SystemInfoAA.xml");
+
+                XmlDataProvider xmldpWin32QuickFixEngineering = (XmlDataProvider)FindResource("Win32_QuickFixEngineering");
+                xmldpWin32QuickFixEngineering.Document = xmlSI;
+            }
+
+            catch
+            {
+            }
+        }
+
+        public void doPrint(object sender, RoutedEventArgs e)
+        {
+            System.Windows.Controls.PrintDialog printDialog = new System.Windows.Controls.PrintDialog();
+            printDialog.PageRangeSelection = System.Windows.Controls.PageRangeSelection.AllPages;
+            printDialog.UserPageRangeEnabled = true;
+
+            printDialog.ShowDialog();
+        }
+	}
+}
