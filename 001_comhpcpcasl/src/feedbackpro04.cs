@@ -705,7 +705,7 @@ public class feedbackpro04 : Form
 		private StreamWriter logFile;
 		private string pcBrand = "hp";
 		public payload saveData = new payload();
-		public string modelInfo;
+		public string modelInfo = "";
 		public string localeId = "en-US";
 		public bool isMUINeeded = false;
 		private frmHpPrivacyStatement privacyForm;
@@ -966,6 +966,13 @@ public class feedbackpro04 : Form
 			
 			//Localize the UI
 			localizeUI();
+			
+			// Mono neither paints nor hit-tests a LinkLabel whose text is aligned right: the link
+			// takes its text's width, with its right edge where the box's was.
+			int linkRight = lblHPPrivacyStatement.Right;
+			lblHPPrivacyStatement.TextAlign = ContentAlignment.TopLeft;
+			lblHPPrivacyStatement.AutoSize = true;
+			lblHPPrivacyStatement.Left = linkRight - lblHPPrivacyStatement.Width;
 			
 		}
 		

@@ -21,7 +21,7 @@ namespace CallaVio
         csSettings HCSettings = new csSettings();
 
         /// <summary>
-        /// Blocks until the script exits. The unpacking and merging happen in the Exited handler.
+        /// Blocks until the script exits and its exit is handled (unpacking and merging).
         /// </summary>
         private void launchActiveCheck()
         {
@@ -38,11 +38,11 @@ namespace CallaVio
 
                 process = new Process();
                 process.StartInfo = psi;
-                // Add the event handler for handling the exit
-                process.EnableRaisingEvents = true;
-                process.Exited += new EventHandler(AAProcessExited);
                 process.Start();
                 process.WaitForExit();
+                // Mono's WaitForExit can return while an Exited handler still runs (.NET's waits for
+                // it), so the exit is handled here, once the script has exited.
+                AAProcessExited(process, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -259,7 +259,8 @@ namespace CallaVio
             try
             {
                 string activeCheckPath = HCSettings.getHealthCheckPath();
-                string zipPath = activeCheckPath + @"tools\";
+                // Mono: a working directory written with "\" is not mapped (the unzip then fails).
+                string zipPath = activeCheckPath + "tools" + Path.DirectorySeparatorChar;
                 string zipFile = "\"" + activeCheckPath + @"ActiveCheck\Resources\guid.zip" + "\"";
                 string zipFolder = "\"" + activeCheckPath + @"\guid" + "\"";
                 // -o overwrites existing files without prompting and -qq suppresses output. The
@@ -296,7 +297,7 @@ namespace CallaVio
                 //Call unzip of language archive if exists
                 if (File.Exists(activeCheckPath + @"ActiveCheck\Resources\" + HCSettings.AslLanguage + @"\hcsolutions.zip"))
                 {
-                    string zipPath = activeCheckPath + @"tools\";
+                    string zipPath = activeCheckPath + "tools" + Path.DirectorySeparatorChar;
                     string zipFile = "\"" + activeCheckPath + @"ActiveCheck\Resources\" + HCSettings.AslLanguage + @"\hcsolutions.zip" + "\"";
                     string zipFolder = "\"" + System.Environment.GetEnvironmentVariable("windir") + @"\Help\OEM" + @"\" + HCSettings.AslLanguage + "\"";
                     string unzipFiles = "-o -qq " + zipFile + " -d " + zipFolder;
@@ -337,11 +338,11 @@ namespace CallaVio
                     CultureInfo curCulture = new CultureInfo("en-US");
                     DateTime dDate = Convert.ToDateTime(DateTime.Now, curCulture);
                     string strDate = dDate.ToString("yyyyMMddHHmm");
-                    if (Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck").GetValue("timestamp") != null
-                        && Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck").GetValue("expirationtime") != null)
+                    if (Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("timestamp") != null
+                        && Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("expirationtime") != null)
                     {
-                        object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck").GetValue("expirationtime");
-                        object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck").GetValue("timestamp");
+                        object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("expirationtime");
+                        object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("timestamp");
 
                         if ((timeStamp.ToString().Length > 0) && (expirationTime.ToString().Length > 0))
                         {
@@ -390,7 +391,7 @@ namespace CallaVio
         /// </summary>
         internal bool isSysInfoRunning()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\HPAsset");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset");
 
             if (regSubKeys != null)
             {
@@ -423,8 +424,8 @@ namespace CallaVio
                 DateTime dDate = Convert.ToDateTime(DateTime.Now, curCulture);
 
                 //Read from Assett Agent registry the Expiration & Date Time.
-                object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\HPAsset").GetValue("expirationtime");
-                object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\CPSS\\HPAsset").GetValue("timestamp");
+                object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset").GetValue("expirationtime");
+                object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset").GetValue("timestamp");
 
                 //Parse the Date Time expected value "yyyyMMddHHmm" (201003181306)
                 string strDateTime = timeStamp.ToString();

@@ -97,7 +97,7 @@ namespace CallaVio
             {
                 try
                 {
-                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\CPSS");
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS");
                     object regKeyValue = regSubKeys.GetValue("ServerName");
                     String strate = (String)regKeyValue;
                     return strate;
@@ -116,13 +116,13 @@ namespace CallaVio
         internal static void setAslLanguage()
         {
             csSettings HCSettings = new csSettings();
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
             regSubKeys.SetValue("Lang", HCSettings.AslLanguage);
         }
 
         internal string getAppVersion()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport");
             object regKeyValue = regSubKeys.GetValue("Version");
             return (String)regKeyValue;
         }
@@ -132,7 +132,7 @@ namespace CallaVio
         /// </summary>
         internal string getHPDOMPath()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\HPBC");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPBC");
             object regKeyValue = regSubKeys.GetValue("Path");
             String strPath = (String)regKeyValue + "HPDOM\\";
             return strPath;
@@ -163,49 +163,49 @@ namespace CallaVio
         /// </summary>
         internal string getLogPath()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\LOGS");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS");
             object regKeyValue = regSubKeys.GetValue("Path");
             return (String)regKeyValue;
         }
 
         internal string getActiveCheckPath()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
             object regKeyValue = regSubKeys.GetValue("Path");
             return (String)regKeyValue;
         }
 
         internal string getHealthCheckPath()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
             object regKeyValue = regSubKeys.GetValue("Path");
             return (String)regKeyValue;
         }
 
         internal string getScheduleFrequency()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
             object regKeyValue = regSubKeys.GetValue("Frequency");
             return (String)regKeyValue;
         }
 
         internal string getScheduleRunTime()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
             object regKeyValue = regSubKeys.GetValue("RunTime");
             return (String)regKeyValue;
         }
 
         internal string getAssetAgentPath()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\CPSS\\HPAsset");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\HPAsset");
             object regKeyValue = regSubKeys.GetValue("Path");
             return (String)regKeyValue;
         }
 
         internal string getSystemInfoPath()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\HPSI");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI");
             object regKeyValue = regSubKeys.GetValue("Path");
             return (String)regKeyValue;
         }
@@ -218,7 +218,7 @@ namespace CallaVio
         {
             try
             {
-                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck", true);
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", true);
                 regSubKeys.SetValue("Cancel", "true");
             }
             catch (Exception ex)
@@ -235,7 +235,7 @@ namespace CallaVio
         {
             try
             {
-                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                 regSubKeys.SetValue("Frequency", strFrequency);
             }
             catch
@@ -250,12 +250,12 @@ namespace CallaVio
             {
                 if (isAuto)
                 {
-                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                     regSubKeys.SetValue("Auto", "Yes");
                 }
                 else
                 {
-                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                     regSubKeys.SetValue("Auto", "No");
                 }
             }
@@ -420,12 +420,12 @@ namespace CallaVio
             {
                 if (isAuto)
                 {
-                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                     regSubKeys.SetValue("Download", "Yes");
                 }
                 else
                 {
-                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                     regSubKeys.SetValue("Download", "No");
                 }
             }
@@ -439,7 +439,7 @@ namespace CallaVio
         {
             try
             {
-                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                 regSubKeys.SetValue("RunTime", strTime);
             }
             catch
@@ -456,7 +456,7 @@ namespace CallaVio
         {
             get
             {
-                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX");
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
                 if (regSubKeys != null)
                     return (String) regSubKeys.GetValue("Lang");
                 else
@@ -464,7 +464,7 @@ namespace CallaVio
             }
             set
             {
-                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
                 regSubKeys.SetValue("Lang", value);
             }
         }
@@ -474,7 +474,7 @@ namespace CallaVio
         /// </summary>
         internal void setHealthCheckLastRun()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\HPActiveSupport\\BRARONIX", true);
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
 
             if (regSubKeys != null)
             {
@@ -516,7 +516,7 @@ namespace CallaVio
         /// </summary>
         internal bool isHealthCheckRunning()
         {
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "Velvito-Packard\\CPSS\\ActiveCheck");
+            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
 
             if (regSubKeys != null)
             {
@@ -545,7 +545,7 @@ namespace CallaVio
             {
                 String path = "";
 
-                if (Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\Velvito-Packard\\HPActiveSupport") != null)
+                if (Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport") != null)
                 {
                     path = "Wow6432Node\\";
                 }

@@ -126,6 +126,11 @@ namespace IXVEVO.Diagnostic
 			}
 		}
 
+		public bool ComPortAvailable
+		{
+			get { return Array.IndexOf(SerialPort.GetPortNames(), _comPort) >= 0; }
+		}
+
 		public bool LocationSet
 		{
 			get

@@ -397,12 +397,9 @@ namespace IXVEVO.Diagnostic
             // several test calls the same method is subscribed several times. It only assigns a
             // field, so repeated calls leave the same result.
             _modem.ConnectResult += new ConnectResultHandler(DialupModemDiagnostic_ConnectResult);
-            _modem.Connect(new PhoneNumber(_numberBox.Text));
-
-            // Set after Connect has been called. If the modem raises ConnectResult synchronously
-            // inside Connect, that result is overwritten with Testing here and the countdown then
-            // runs to its full 70 seconds.
+            // Set before Connect, so a result the modem raises inside Connect is kept.
             _connectResult = DialupModemConnectResult.Testing;
+            _modem.Connect(new PhoneNumber(_numberBox.Text));
 
             Thread timeThr = new Thread(new ThreadStart(CheckConnectStatus));
             timeThr.Start();
@@ -577,7 +574,15 @@ namespace IXVEVO.Diagnostic
                 if (_connectResult != DialupModemConnectResult.Testing)
                     t = 1;
 
-                WriteTimeRemaining(t);
+                try
+                {
+                    WriteTimeRemaining(t);
+                }
+                catch (InvalidOperationException)
+                {
+                    // The window was closed during the countdown, and the label with it.
+                    return;
+                }
                 System.Threading.Thread.Sleep(1000);
             }
         }

@@ -88,7 +88,7 @@ namespace CallaVio.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
         public string PollingInterval {
             get {
                 return ((string)(this["PollingInterval"]));

@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+
+namespace IXVEVO.Diagnostic
+{
+    static class Program
+    {
+        /// <summary>
+        /// Starts the modem check in the mode the first argument names (real, test or
+        /// testNoneFound); real when none is given.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            DialupModemDiagnosticMode mode = DialupModemDiagnosticMode.real;
+            if (args.Length > 0)
+                mode = (DialupModemDiagnosticMode)Enum.Parse(typeof(DialupModemDiagnosticMode), args[0], true);
+
+            Application.EnableVisualStyles();
+            Application.Run(new DiagnosticForm(new DialupModemDiagnostic(new Translator(), mode)));
+        }
+    }
+}
