@@ -33,6 +33,7 @@ CPSS\\ActiveCheck	Path	${BIN}ActiveCheck/
 CPSS\\ActiveCheck	timestamp	
 CPSS\\HPAsset	Path	${DATA}HPAsset/
 CPSS\\HPAsset	timestamp	
+SDPApp	CeePath	${BIN}uploader
 VALUES
 
 # The first schedule, set as the installer sets it: through the scheduler part (005).
