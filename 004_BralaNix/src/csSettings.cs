@@ -14,13 +14,16 @@ namespace BralaNix
 	{
 		/// <summary>
 		/// SuperHigh and Low share the value 0, so comparisons and switches cannot tell them apart,
-		/// and ToString on either may give either name.
+		/// and ToString on either may give either name. Normal and Standard, the names the windows
+		/// compare with, are the same value.
 		/// </summary>
 		internal enum HCResolution
 		{
 			SuperHigh = 0,
 			High = 1,
-			Low = 0
+			Low = 0,
+			Normal = 0,
+			Standard = 0
 		}
 		private ActiveSupportLibrary api = new ActiveSupportLibrary();
 		private int _iAlerts = 0;

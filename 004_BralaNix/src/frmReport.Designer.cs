@@ -1,3 +1,4 @@
+using quameZa;
 namespace BralaNix {
 	partial class frmReport {
 		private System.ComponentModel.IContainer components = null;
@@ -142,7 +143,8 @@ namespace BralaNix {
 				this.Title,
 				this.GUID});
 			this.tableLayoutPanel1.SetColumnSpan(this.dgrReport, 3);
-			this.dgrReport.DataMember = "AC_Issues";
+			// No DataMember: Mono refuses one its source does not have yet ("dataMember"), and
+			// frmReport_Load binds the AC_Issues rows themselves.
 			this.dgrReport.DataSource = this.dsActiveCheckBindingSource;
 			dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;

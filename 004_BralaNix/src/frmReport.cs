@@ -144,6 +144,10 @@ namespace BralaNix {
 			// This runs after every rebind, so the localized headers survive reloads.
 			dgrReport.Columns[1].HeaderText = global::BralaNix.Properties.Resources.strCategory;
             dgrReport.Columns[2].HeaderText = global::BralaNix.Properties.Resources.strTitle;
+            // Mono neither sizes the AllCells status column to its dots nor keeps Category's width
+            // beside the Fill column.
+            dgrReport.AutoResizeColumn(0);
+            dgrReport.AutoResizeColumn(1);
 		}
 
         private void frmReport_Resize(object sender, EventArgs e) {

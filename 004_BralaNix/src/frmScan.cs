@@ -11,6 +11,7 @@ using System.Timers;
 using System.Windows.Forms;
 using HP.ActiveSupportLibrary;
 using BralaNix.Properties;
+using quameZa;
 using Timer = System.Threading.Timer;
 
 #endregion

@@ -1,3 +1,4 @@
+using quameZa;
 namespace BralaNix
 {
     partial class frmWelcome
@@ -275,6 +276,7 @@ namespace BralaNix
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgrRecommended.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgrRecommended.RowTemplate.MinimumHeight = 28;  // Mono's row heights leave out the padding, and text that doesn't fit isn't drawn.
             this.dgrRecommended.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgrRecommended.EnableHeadersVisualStyles = false;
             this.dgrRecommended.GridColor = System.Drawing.SystemColors.Control;
@@ -642,6 +644,7 @@ namespace BralaNix
             dataGridViewCellStyle12.SelectionForeColor = System.Drawing.SystemColors.ControlText;
             dataGridViewCellStyle12.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dgrCritical.DefaultCellStyle = dataGridViewCellStyle12;
+            this.dgrCritical.RowTemplate.MinimumHeight = 28;  // Mono's row heights leave out the padding, and text that doesn't fit isn't drawn.
             this.dgrCritical.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgrCritical.EnableHeadersVisualStyles = false;
             this.dgrCritical.GridColor = System.Drawing.SystemColors.Control;
@@ -822,6 +825,9 @@ namespace BralaNix
             this.ucAslTopMenu1.Name = "ucAslTopMenu1";
             this.ucAslTopMenu1.Size = new System.Drawing.Size(772, 111);
             this.ucAslTopMenu1.TabIndex = 11;
+            this.ucAslTopMenu1.HomeClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkHome_LinkClicked);
+            this.ucAslTopMenu1.ScanClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkScan_LinkClicked);
+            this.ucAslTopMenu1.ToolsClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkTools_LinkClicked);
             // 
             // tblStatus
             // 

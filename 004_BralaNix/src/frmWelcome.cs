@@ -98,6 +98,7 @@ namespace BralaNix
                     dgrStatus.DataSource = ds.Tables["Categories"];
                     dgrStatus.Refresh();
                     dgrStatus.AutoSize = true;
+                    dgrStatus.AutoResizeColumn(HC_Category.Index);  // Mono does not size AllCells columns to new rows itself.
                     lblOk.Text = BralaNix.Properties.Resources.strNoScan;
 
 
@@ -275,6 +276,7 @@ namespace BralaNix
 
                 dgrStatus.Refresh();
                 dgrStatus.AutoSize = true;
+                dgrStatus.AutoResizeColumn(HC_Category.Index);  // Mono does not size AllCells columns to new rows itself.
 
 
                 int iCritical = 0;
@@ -343,8 +345,10 @@ namespace BralaNix
         private void frmWelcome_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing this window ends the whole application, which also raises ApplicationExit
-            // and its log send.
-            Application.Exit();
+            // and its log send. Only a user close: under Mono, Application.Exit closes this window
+            // again, which would call it again without end.
+            if (e.CloseReason == CloseReason.UserClosing)
+                Application.Exit();
         }
         private void lnkHome_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -374,6 +378,9 @@ namespace BralaNix
 
         private void dgrCritical_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
+            if (e.Value == null && dgrCritical.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+                e.Value = ((DataGridViewImageColumn)dgrCritical.Columns[e.ColumnIndex]).Image;
 
             // Cells[4] is the hidden SWType column, following the designer column order: Category,
             // Symptom, action image, MoreUrl link, SWType, SWVersion. The version tooltip
@@ -419,6 +426,9 @@ namespace BralaNix
 
         private void dgrRecommended_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
+            if (e.Value == null && dgrRecommended.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+                e.Value = ((DataGridViewImageColumn)dgrRecommended.Columns[e.ColumnIndex]).Image;
 
             // The Ignore column shifts every index by one compared with the critical grid, so here
             // Cells[5] is SWType and Cells[6] is SWVersion.
@@ -890,13 +900,17 @@ namespace BralaNix
 
         private void dgrStatus_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
+            if (e.Value == null && dgrStatus.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+                e.Value = ((DataGridViewImageColumn)dgrStatus.Columns[e.ColumnIndex]).Image;
             try
             {
                 if (strCategoryFilter == null || strCategoryFilter == "")
                 {
-                    // With no filter, row 0 is deselected on each formatting pass so no category
-                    // appears chosen.
-                    dgrStatus.Rows[0].Selected = false;
+                    // With no filter, row 0 is deselected so no category appears chosen. Only when
+                    // it is selected: under Mono every set repaints the row and formats it again.
+                    if (dgrStatus.Rows[0].Selected)
+                        dgrStatus.Rows[0].Selected = false;
                 }
 
                 if (dgrStatus.Columns[e.ColumnIndex].Name == "Image")
@@ -995,6 +1009,9 @@ namespace BralaNix
                 }
 
                 btnShowall.Visible = true;
+                // Mono scrolls the list sideways to the clicked cell, though every column fits;
+                // the first cell of the row scrolls it back.
+                dgrStatus.CurrentCell = dgrStatus.Rows[e.RowIndex].Cells[0];
             }
         }
 
@@ -1030,12 +1047,18 @@ namespace BralaNix
             // string.
             dgrCritical.Columns[0].HeaderText = BralaNix.Properties.Resources.strCatCol;
             dgrCritical.Columns[1].HeaderText = BralaNix.Properties.Resources.strDescription;
+            // Mono sizes AllCells columns to new rows, and the Fill column to the rest, only when asked.
+            dgrCritical.AutoResizeColumn(0);
+            dgrCritical.PerformLayout();
         }
 
         private void dgrRecommended_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
             dgrRecommended.Columns[0].HeaderText = BralaNix.Properties.Resources.strCatCol;
             dgrRecommended.Columns[1].HeaderText = BralaNix.Properties.Resources.strDescription;
+            // Mono sizes AllCells columns to new rows, and the Fill column to the rest, only when asked.
+            dgrRecommended.AutoResizeColumn(0);
+            dgrRecommended.PerformLayout();
         }
 
 
