@@ -36,6 +36,8 @@ namespace quameZa
 			SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer
 				| ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
 			MinimumSize = new Size(GroupBoxConstants.MinControlWidth, GroupBoxConstants.MinControlHeight);
+			// Outside its rounded edge the box shows what lies behind it.
+			BackColor = Color.Transparent;
 		}
 
 		public Color BackgroundColor { get { return backgroundColor; } set { backgroundColor = value; Invalidate(); } }
