@@ -15,6 +15,7 @@ public abstract class ScratchHost
     static ScratchHost()
     {
         Directory.CreateDirectory(Path.Combine(Root, "home"));
+        AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { Directory.Delete(Root, true); } catch { } };
         Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "registry"));
         Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
         Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Root, "home", ".config"));
