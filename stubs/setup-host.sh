@@ -78,17 +78,8 @@ using (var geo = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Pan
     geo.Flush();
 }'
 
-# --- 004 main window: the product version it shows, and the check engine's list of every check it
-#     knows (CPSS\ActiveCheck Path vista\issuelist.xml: ISSUE@GUID with its Category, one of the
-#     window's HealthCheckCategories), which the full report lists (owner: 004) ---
+# --- 004 main window: the product version it shows (the check engine's list of checks, which the full
+#     report lists, comes with the engine stand-in: stubs/HPActiveCheck/issuelist.xml) (owner: 004) ---
 set_values <<VALUES
 HPActiveSupport	Version	1.0
 VALUES
-mkdir -p "${BIN}ActiveCheck/vista"
-cat > "${BIN}ActiveCheck/vista/issuelist.xml" <<'ISSUES'
-<ISSUES>
-  <ISSUE GUID="{5B0C2E61-7A3F-4C55-9E0D-2D4A1F000001}"><Category>Performance</Category></ISSUE>
-  <ISSUE GUID="{5B0C2E61-7A3F-4C55-9E0D-2D4A1F000002}"><Category>Software</Category></ISSUE>
-  <ISSUE GUID="{5B0C2E61-7A3F-4C55-9E0D-2D4A1F000003}"><Category>OperatingSystem</Category></ISSUE>
-</ISSUES>
-ISSUES

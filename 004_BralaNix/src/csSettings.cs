@@ -66,12 +66,12 @@ namespace BralaNix
 		{
 			get
 			{
-				// Each read opens the key twice and never closes the handles. A missing key gives
-				// the "no scan" text instead of an exception.
-				bool check = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX") != null;
+				// Each read opens the key twice. A missing key gives the "no scan" text instead of
+				// an exception.
+				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
 				if (check)
 				{
-					string sVal = (string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("LastRun");
+					string sVal = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "LastRun");
 					if (string.IsNullOrEmpty(sVal))
 					{
 						return Resources.strNoScan;
@@ -79,6 +79,25 @@ namespace BralaNix
 					return sVal;
 				}
 				return Resources.strNoScan;
+			}
+		}
+		// Mono keeps the values a key first read for as long as any handle to it is open
+		// (HOST.md): LastRun written by the service or Cancel by the check would never be seen,
+		// and a write through the support library would put the old values back. So the keys that
+		// other programs write to (BRARONIX, CPSS\ActiveCheck) are closed once read, on .NET too.
+		private static bool keyExists(string strKey)
+		{
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(strKey))
+			{
+				return key != null;
+			}
+		}
+		private static object readValue(string strKey, string strName)
+		{
+			// A missing key throws NullReferenceException, as OpenSubKey(..).GetValue did.
+			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(strKey))
+			{
+				return key.GetValue(strName);
 			}
 		}
 		internal string getScanSchedule()
@@ -124,11 +143,12 @@ namespace BralaNix
 			{
 				Process clsRunAEH = new Process();
 				ProcessStartInfo clsStartInfo = new ProcessStartInfo();
-				// Service_init.exe is resolved against the product path read from the registry.
-				// WaitForExit blocks the caller until the launcher ends, and every failure is
-				// ignored.
+				// Service_init.exe is found in the product path read from the registry: Mono does
+				// not look for a relative program in WorkingDirectory (HOST.md), so the full path
+				// is given, as .NET finds it too. WaitForExit blocks the caller until the launcher
+				// ends, and every failure is ignored.
 				clsStartInfo.WorkingDirectory = getAppPath();
-				clsStartInfo.FileName = "Service_init.exe";
+				clsStartInfo.FileName = getAppPath() + "Service_init.exe";
 				clsStartInfo.Arguments = "/Run";
 				clsStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				clsRunAEH.StartInfo = clsStartInfo;
@@ -143,13 +163,13 @@ namespace BralaNix
 		{
 			get
 			{
-				bool check = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX") != null;
+				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
 				if (check)
 				{
 					bool result;
 					// The match is exact and case sensitive. Only "Yes" counts, so "yes" or a
 					// missing value reads as false.
-					if ((string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("Auto") == "Yes")
+					if ((string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Auto") == "Yes")
 					{
 						result = true;
 					}
@@ -182,6 +202,7 @@ namespace BralaNix
 				{
 					RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
 					object value = key.GetValue("Lang");
+					key.Close();
 					string sReturn = (string)value;
 					string result;
 					// Only an empty string falls back to the UI culture. A missing value is null,
@@ -220,11 +241,11 @@ namespace BralaNix
 		{
 			get
 			{
-				bool check = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX") != null;
+				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
 				if (check)
 				{
 					bool result;
-					if ((string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("Download") == "Yes")
+					if ((string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Download") == "Yes")
 					{
 						result = true;
 					}
@@ -243,11 +264,11 @@ namespace BralaNix
 		}
 		internal bool isACCanceling()
 		{
-			bool check = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck") != null;
+			bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
 			bool result;
 			// The key existence test runs first, so a missing key gives false instead of an
 			// exception. Cancel must be the lowercase string "true".
-			if (check && (string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("Cancel") == "true")
+			if (check && (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Cancel") == "true")
 			{
 				result = true;
 			}
@@ -261,12 +282,12 @@ namespace BralaNix
 		{
 			try
 			{
-				bool check = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX") != null;
+				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
 				if (check)
 				{
 					bool result;
 					// CheckAll is compared with "True", with a capital T, unlike the "Yes" flags.
-					if ((string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("CheckAll") == "True")
+					if ((string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "CheckAll") == "True")
 					{
 						result = true;
 					}
@@ -290,7 +311,7 @@ namespace BralaNix
 				// A linear search of SchedFrequencyOptions. For example "Monday" gives 2 and
 				// "Daily" gives 0. A value that is missing or not in the list gives 8, the array
 				// length, not an error.
-				string value = (string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("Frequency");
+				string value = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Frequency");
 				int iReturn = 0;
 				string[] schedOptions = SchedFrequencyOptions();
 				string[] array = schedOptions;
@@ -321,7 +342,7 @@ namespace BralaNix
 			get
 			{
 				// This works like hcFrequency. "1:00 PM" gives 13, and an unknown value gives 24.
-				string value = (string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("RunTime");
+				string value = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "RunTime");
 				int iReturn = 0;
 				string[] schedOptions = SchedTimeOptions();
 				string[] array = schedOptions;
@@ -382,6 +403,7 @@ namespace BralaNix
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal bool acLogExists()
@@ -408,7 +430,7 @@ namespace BralaNix
 				try
 				{
 					bool result;
-					if ((string)Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX").GetValue("Send") == "Yes")
+					if ((string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Send") == "Yes")
 					{
 						result = true;
 					}
@@ -438,6 +460,7 @@ namespace BralaNix
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string getAssetAgentPath()

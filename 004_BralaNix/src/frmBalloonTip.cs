@@ -77,10 +77,12 @@ namespace BralaNix
 			}
 			else
 			{
-				hcTrayIcon.Visible = false;
-				hcTrayIcon.Dispose();
+				// The window is shown before the icon goes: Mono raises BalloonTipClosed when the
+				// icon is hidden, which ends the program while this form is the only one open.
 				frmWelcome clsWelcome = new frmWelcome(false);
 				clsWelcome.Show();
+				hcTrayIcon.Visible = false;
+				hcTrayIcon.Dispose();
 			}
 		}
 		private void frmBalloonTip_FormClosing(object sender, FormClosingEventArgs e)

@@ -201,6 +201,9 @@ namespace BralaNix {
 					DataGridViewRow dr;
 					dr = dgrReport.Rows[e.RowIndex];
 					dr.Selected = true;
+					// Mono scrolls the grid sideways to the clicked cell, though every column fits;
+					// the first cell of the row scrolls it back.
+					dgrReport.CurrentCell = dr.Cells[0];
 					DataGridViewCell cell;
 					String guid;
 					cell = dr.Cells[3];

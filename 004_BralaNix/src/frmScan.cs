@@ -1442,11 +1442,12 @@ namespace BralaNix
                 if (!bCloseForm)
                 {
                     e.Cancel = true;
+                    // The form is dropped from the taskbar while hidden, so the tray icon is the
+                    // only way back to it. Set before Hide: Mono shows a hidden form again when
+                    // ShowInTaskbar recreates its window.
+                    ShowInTaskbar = false;
                     Hide();
                     displayHCTrayIcon();
-                    // The form is dropped from the taskbar while hidden, so the tray icon is the
-                    // only way back to it.
-                    ShowInTaskbar = false;
                 }
             }
         }

@@ -6,7 +6,9 @@
 //   delay <seconds>                   how long the run takes (a stop request ends it early)
 // It writes issueresult2.xml and issueresultmobile.xml there, and keeps CPSS\ActiveCheck timestamp
 // (yyyyMMddHHmm) and expirationtime set while it runs and timestamp empty after. A run stopped
-// through Cancel = "true" leaves the earlier results as they were.
+// through Cancel = "true" leaves the earlier results as they were. Each detected issue is reported
+// with what the engine's list of checks (<CPSS\ActiveCheck Path>vista\issuelist.xml) holds for it:
+// its Category, Description and Persistance (the days an ignore lasts).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -32,6 +34,10 @@ namespace HPActiveCheck
             {
                 var files = new Dictionary<string, XmlDocument> { { "issueresult2.xml", newResults() }, { "issueresultmobile.xml", newResults() } };
                 XmlDocument current = files["issueresult2.xml"];
+                XmlDocument checks = new XmlDocument();
+                string list = Path.Combine(getValue("CPSS\\ActiveCheck", "Path") ?? "", "vista", "issuelist.xml");
+                if (File.Exists(list))
+                    checks.Load(list);
                 int delay = 0;
                 string findings = Path.Combine(assetPath, "findings.txt");
                 foreach (string line in File.Exists(findings) ? File.ReadAllLines(findings) : new string[0])
@@ -44,7 +50,7 @@ namespace HPActiveCheck
                     else if (f[0] == "delay")
                         delay = int.Parse(f[1]);
                     else
-                        addIssue(current, f[0], f.Length > 1 ? f[1] : "NotDetected", f.Length > 2 ? f[2] : null);
+                        addIssue(current, checks, f[0], f.Length > 1 ? f[1] : "NotDetected", f.Length > 2 ? f[2] : null);
                 }
                 for (int waited = 0; waited < delay * 10; waited++)
                 {
@@ -71,7 +77,7 @@ namespace HPActiveCheck
             return doc;
         }
 
-        static void addIssue(XmlDocument doc, string guid, string status, string severity)
+        static void addIssue(XmlDocument doc, XmlDocument checks, string guid, string status, string severity)
         {
             XmlElement issue = doc.CreateElement("ISSUE");
             issue.SetAttribute("GUID", guid);
@@ -79,6 +85,12 @@ namespace HPActiveCheck
             if (severity != null)
             {
                 issue.AppendChild(doc.CreateElement("FREEINFO")).AppendChild(doc.CreateElement("SEVERITY")).InnerText = severity;
+            }
+            XmlNode check = checks.DocumentElement == null ? null : checks.DocumentElement.SelectSingleNode("ISSUE[@GUID='" + guid + "']");
+            if (status == "Detected" && check != null)
+            {
+                foreach (XmlNode detail in check.ChildNodes)
+                    issue.AppendChild(doc.ImportNode(detail, true));
             }
             doc.DocumentElement.AppendChild(issue);
         }
