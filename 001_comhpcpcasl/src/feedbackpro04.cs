@@ -870,6 +870,19 @@ public class feedbackpro04 : Form
 			// privacyForm is created in Load, so this handler depends on Load having run.
 			privacyForm.Show();
 			privacyForm.positionPopup();
+			// Mono without a window manager moves the keyboard into a form it shows and gives it
+			// back to no other window: the popup only informs, so the keyboard stays here.
+			Focus();
+		}
+		
+		// Mono's LinkLabel answers Tab by going back to its own first link, so the keyboard never
+		// leaves it; the form moves on, as Windows does for a label with one link.
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (ActiveControl is LinkLabel && (keyData & ~Keys.Shift) == Keys.Tab) {
+				return SelectNextControl(ActiveControl, (keyData & Keys.Shift) == 0, true, true, true);
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
 		}
 		
 		private void feedbackpro04_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)

@@ -56,8 +56,9 @@ namespace com.hp.cpc.asl
             {
                 e.Cancel = true;
                 Hide();
-                // Windows gives the owner back the keyboard by itself; Mono without a window manager doesn't.
-                Owner.Activate();
+                // Windows gives the owner back the keyboard by itself; Mono without a window manager
+                // doesn't, and there Activate asks a window manager: Focus gives it back on both.
+                Owner.Focus();
             }
         }
     }

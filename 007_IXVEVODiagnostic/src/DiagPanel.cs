@@ -38,6 +38,9 @@ namespace IXVEVO.Diagnostic
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Padding = new Padding(0);
             Margin = new Padding(0);
+            // One row: Mono lays such a row out inside a hidden toggle narrower than the size it
+            // asked for, and would wrap the text under the icon, outside the toggle's height.
+            WrapContents = false;
         }
 
         public DiagStatus Status

@@ -56,9 +56,10 @@ namespace IXVEVO.Diagnostic
                         Thread.Sleep(50);
                 }
             }
-            catch (Exception) when (!IsOpen)
+            catch (Exception e) when (!IsOpen || e is System.IO.IOException)
             {
-                // The port was closed while a handler was reading from it.
+                // The port was closed while a handler was reading from it, or the device failed
+                // (e.g. the modem went away): a framework port's event thread then ends quietly too.
             }
         }
     }
