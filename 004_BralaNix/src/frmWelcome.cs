@@ -376,11 +376,17 @@ namespace BralaNix
 
         #region dataGrids
 
+        // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
+        private static void showColumnImage(DataGridView grid, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewImageColumn column = grid.Columns[e.ColumnIndex] as DataGridViewImageColumn;
+            if (e.Value == null && column != null)
+                e.Value = column.Image;
+        }
+
         private void dgrCritical_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
-            if (e.Value == null && dgrCritical.Columns[e.ColumnIndex] is DataGridViewImageColumn)
-                e.Value = ((DataGridViewImageColumn)dgrCritical.Columns[e.ColumnIndex]).Image;
+            showColumnImage(dgrCritical, e);
 
             // Cells[4] is the hidden SWType column, following the designer column order: Category,
             // Symptom, action image, MoreUrl link, SWType, SWVersion. The version tooltip
@@ -426,9 +432,7 @@ namespace BralaNix
 
         private void dgrRecommended_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
-            if (e.Value == null && dgrRecommended.Columns[e.ColumnIndex] is DataGridViewImageColumn)
-                e.Value = ((DataGridViewImageColumn)dgrRecommended.Columns[e.ColumnIndex]).Image;
+            showColumnImage(dgrRecommended, e);
 
             // The Ignore column shifts every index by one compared with the critical grid, so here
             // Cells[5] is SWType and Cells[6] is SWVersion.
@@ -900,9 +904,7 @@ namespace BralaNix
 
         private void dgrStatus_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Mono leaves an unbound image cell's value null, where .NET gives the column's image.
-            if (e.Value == null && dgrStatus.Columns[e.ColumnIndex] is DataGridViewImageColumn)
-                e.Value = ((DataGridViewImageColumn)dgrStatus.Columns[e.ColumnIndex]).Image;
+            showColumnImage(dgrStatus, e);
             try
             {
                 if (strCategoryFilter == null || strCategoryFilter == "")

@@ -29,7 +29,7 @@ namespace HP.ActiveSupportLibrary
             root.SetAttribute("Language", getValue("HPActiveSupport\\BRARONIX", "Lang") ?? "");
             root.SetAttribute("LastRun", getValue("HPActiveSupport\\BRARONIX", "LastRun") ?? "");
 
-            string results = getValue("HPActiveSupport\\LOGS", "Path") + "HealthCheckAC.xml";
+            string results = healthCheckLogFile("HealthCheckAC.xml");
             if (File.Exists(results))
             {
                 XmlDocument check = new XmlDocument();
