@@ -124,7 +124,7 @@ namespace IXVEVO.Diagnostic
                     TestInactivityTimer();
 
                 // When LocationSet is false, the call-waiting check is marked tested without being
-                // run, so the connection test can go ahead.
+                // run once the inactivity step is done, so the connection test can go ahead.
                 if (_modem.LocationSet)
                 {
                     if (_callWaitingTested)
@@ -132,7 +132,7 @@ namespace IXVEVO.Diagnostic
                     else if(_inactivityTimerTested)
                         TestCallWaiting();
                 }
-                else
+                else if(_inactivityTimerTested)
                     _callWaitingTested = true;
 
                 // The connection test runs at most once per pass. EndTest resets
@@ -279,9 +279,6 @@ namespace IXVEVO.Diagnostic
 
             ComboBox options = new ComboBox();
             options.Width = 100;
-            // Only SelectedText is passed to SetCallWaiting. For a ComboBox that reads the
-            // highlighted part of the edit text, not the chosen item, so it can differ from
-            // SelectedItem.
             options.Items.AddRange(DialupModem.CallWaitingDisableOptions);
             options.SelectedIndex = 0;
 
@@ -295,7 +292,7 @@ namespace IXVEVO.Diagnostic
                         pnl.Visible = false;                        
                         _callWaitingTested = true;
                         _callWaitingIsGood = true;
-                        _modem.SetCallWaiting(options.SelectedText);
+                        _modem.SetCallWaiting(options.Text);
                         Begin(null, null);
                     }),
                      new DiagButton(_translate["Skip"], delegate(object c, EventArgs e)

@@ -13,8 +13,11 @@ namespace IXVEVO.Diagnostic
         static void Main(string[] args)
         {
             DialupModemDiagnosticMode mode = DialupModemDiagnosticMode.real;
-            if (args.Length > 0)
-                mode = (DialupModemDiagnosticMode)Enum.Parse(typeof(DialupModemDiagnosticMode), args[0], true);
+            if (args.Length > 0 && !(Enum.TryParse(args[0], true, out mode) && Enum.IsDefined(typeof(DialupModemDiagnosticMode), mode)))
+            {
+                Console.WriteLine("Modes: " + string.Join(", ", Enum.GetNames(typeof(DialupModemDiagnosticMode))));
+                return;
+            }
 
             Application.EnableVisualStyles();
             Application.Run(new DiagnosticForm(new DialupModemDiagnostic(new Translator(), mode)));

@@ -86,6 +86,8 @@ public class ModemCheckTests : ScratchHost, IDisposable
     static void Click(Form form, string text)
     {
         Assert.True(Until(() => Find(form, text) != null, 5), text);
+        // A mouse click moves the focus to the button first.
+        Find(form, text).Focus();
         ((Button)Find(form, text)).PerformClick();
     }
 
@@ -121,6 +123,9 @@ public class ModemCheckTests : ScratchHost, IDisposable
             form.Show();
             Click(form, "Set DTE to Maximum");
             Click(form, "Set inactivity time to Zero");
+            // The list of codes is looked at, its first code left as it is.
+            Assert.True(Until(() => Find(form, DialupModem.CallWaitingDisableOptions[0]) is ComboBox, 5));
+            Find(form, DialupModem.CallWaitingDisableOptions[0]).Focus();
             Click(form, "Disable call waiting");
             Assert.True(Until(() => Find(form, "The test connection was successful") != null, 10));
         }
@@ -137,7 +142,32 @@ public class ModemCheckTests : ScratchHost, IDisposable
         using (var location = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Telephony\Locations\Location1"))
         {
             Assert.Equal(4, (int)location.GetValue("Flags") & 4);
-            Assert.Contains((string)location.GetValue("DisableCallWaiting"), DialupModem.CallWaitingDisableOptions);
+            // The code the list shows.
+            Assert.Equal(DialupModem.CallWaitingDisableOptions[0], location.GetValue("DisableCallWaiting"));
+        }
+    }
+
+    [Fact]
+    public void WithoutALocationTheCallWaitsForTheInactivityAnswer()
+    {
+        StartModem("connect");
+        const string Location = @"Software\Microsoft\Windows\CurrentVersion\Telephony\Locations\Location1";
+        Registry.LocalMachine.DeleteSubKeyTree(Location, false);
+        var form = new DiagnosticForm(new Engine(DialupModemDiagnosticMode.real));
+        try
+        {
+            form.Show();
+            Click(form, "Set DTE to Maximum");
+            Assert.NotNull(Find(form, "Set inactivity time to Zero"));
+            Assert.Null(Find(form, "Testing modem connection."));
+            Click(form, "Set inactivity time to Zero");
+            Assert.True(Until(() => Find(form, "The test connection was successful") != null, 10));
+        }
+        finally
+        {
+            form.Close();
+            using (var location = Registry.LocalMachine.CreateSubKey(Location))
+                location.SetValue("Flags", 0, RegistryValueKind.DWord);
         }
     }
 
