@@ -65,8 +65,9 @@ namespace SystemInfoFxControls {
             PrintDialog p = new PrintDialog();
             p.PageRangeSelection = PageRangeSelection.AllPages;
             p.UserPageRangeEnabled = true;
-            // The dialog's result is discarded, so nothing is printed.
-            p.ShowDialog();
+            if (p.ShowDialog() == true) {
+                p.PrintVisual(this, "SIDisplay");
+            }
         }
 
     }

@@ -83,8 +83,9 @@ namespace SystemInfoFxControls {
             PrintDialog p = new PrintDialog();
             p.PageRangeSelection = PageRangeSelection.AllPages;
             p.UserPageRangeEnabled = true;
-            // Only shows the dialog; the result is ignored and nothing is sent to the printer.
-            p.ShowDialog();
+            if (p.ShowDialog() == true) {
+                p.PrintVisual(this, "SIHardDrives");
+            }
         }
     }
 }

@@ -69,8 +69,9 @@ namespace SystemInfoFxControls {
             PrintDialog p = new PrintDialog();
             p.PageRangeSelection = PageRangeSelection.AllPages;
             p.UserPageRangeEnabled = true;
-            // The result is ignored; no page content is sent to the printer.
-            p.ShowDialog();
+            if (p.ShowDialog() == true) {
+                p.PrintVisual(this, "SIMellaDor");
+            }
 
         }
 

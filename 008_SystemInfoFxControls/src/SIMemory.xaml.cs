@@ -65,7 +65,9 @@ namespace SystemInfoFxControls {
             PrintDialog p = new PrintDialog();
             p.PageRangeSelection = PageRangeSelection.AllPages;
             p.UserPageRangeEnabled = true;
-            p.ShowDialog();
+            if (p.ShowDialog() == true) {
+                p.PrintVisual(this, "SIMemory");
+            }
 
         }
 

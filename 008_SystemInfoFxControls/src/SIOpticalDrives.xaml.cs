@@ -53,8 +53,9 @@ namespace SystemInfoFxControls {
             PrintDialog p = new PrintDialog();
             p.PageRangeSelection = PageRangeSelection.AllPages;
             p.UserPageRangeEnabled = true;
-            // The dialog result is ignored; no visual is printed from here.
-            p.ShowDialog();
+            if (p.ShowDialog() == true) {
+                p.PrintVisual(this, "SIOpticalDrives");
+            }
 
         }
 	}

@@ -81,7 +81,10 @@ namespace SystemInfoFxControls
             prt.UserPageRangeEnabled = true;
 
             // Display the dialog. This returns true if the user presses the Print button.
-            prt.ShowDialog();
+            if (prt.ShowDialog() == true)
+            {
+                prt.PrintVisual(this, "SIProcessor");
+            }
         }
 
 

@@ -80,7 +80,10 @@ namespace SystemInfoFxControls
             printDialog.PageRangeSelection = System.Windows.Controls.PageRangeSelection.AllPages;
             printDialog.UserPageRangeEnabled = true;
 
-            printDialog.ShowDialog();
+            if (printDialog.ShowDialog() == true)
+            {
+                printDialog.PrintVisual(this, "SISystemBoard");
+            }
         }
 	}
 }
