@@ -1,7 +1,8 @@
 // Stand-in for the Windows help viewer's COM interop (HelpPane.HxHelpPane), which doesn't exist here.
-// It hands the address to a program named HelpPane, found as Process.Start finds a program: here the
-// stand-in script of that name beside it in bin/.
+// It hands the address to the stand-in script HelpPane that lies beside this assembly in bin/, whatever the
+// current folder.
 using System.Diagnostics;
+using System.IO;
 
 namespace HelpPane
 {
@@ -12,9 +13,9 @@ namespace HelpPane
 
     public class HxHelpPaneClass : HxHelpPane
     {
-        public virtual void DisplayTask(string bstrURL)
+        public void DisplayTask(string bstrURL)
         {
-            Process.Start("HelpPane", "\"" + bstrURL + "\"");
+            Process.Start(Path.Combine(Path.GetDirectoryName(typeof(HxHelpPaneClass).Assembly.Location), "HelpPane"), "\"" + bstrURL + "\"");
         }
     }
 }
