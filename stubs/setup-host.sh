@@ -42,9 +42,7 @@ var api = new HP.ActiveSupportLibrary.ActiveSupportLibrary();
 HealthCheckScheduler.ScheduleApiSetter.setHealthCheckScheduleFreq(api);
 HealthCheckScheduler.ScheduleApiSetter.setHealthCheckScheduleTime(api);'
 
-# --- Other parts' values: append below, e.g. set_values <<VALUES ... VALUES (tab-separated) ---
-
-# --- 007 modem check: the modem's host state (owner: 007) ---
+# --- 007 modem check: the modem's host state ---
 # The modem of the stand-in (stubs/modem) as Windows holds it in the modem device class, linked at
 # MODEM_PORT (default /dev/ttyUSB9), its DTE speed and inactivity time not yet as the check wants
 # them; the telephony location (call waiting not disabled) and the user's region (United States).
@@ -79,7 +77,7 @@ using (var geo = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Pan
 }'
 
 # --- 004 main window: the product version it shows (the check engine's list of checks, which the full
-#     report lists, comes with the engine stand-in: stubs/HPActiveCheck/issuelist.xml) (owner: 004) ---
+#     report lists, comes with the engine stand-in: stubs/HPActiveCheck/issuelist.xml) ---
 set_values <<VALUES
 HPActiveSupport	Version	1.0
 VALUES

@@ -81,8 +81,8 @@ namespace BralaNix
 				return Resources.strNoScan;
 			}
 		}
-		// Mono keeps the values a key first read for as long as any handle to it is open
-		// (HOST.md): LastRun written by the service or Cancel by the check would never be seen,
+		// Mono keeps the values a key first read for as long as any handle to it is open:
+		// LastRun written by the service or Cancel by the check would never be seen,
 		// and a write through the support library would put the old values back. So the keys that
 		// other programs write to (BRARONIX, CPSS\ActiveCheck) are closed once read, on .NET too.
 		private static bool keyExists(string strKey)
@@ -144,7 +144,7 @@ namespace BralaNix
 				Process clsRunAEH = new Process();
 				ProcessStartInfo clsStartInfo = new ProcessStartInfo();
 				// Service_init.exe is found in the product path read from the registry: Mono does
-				// not look for a relative program in WorkingDirectory (HOST.md), so the full path
+				// not look for a relative program in WorkingDirectory, so the full path
 				// is given, as .NET finds it too. WaitForExit blocks the caller until the launcher
 				// ends, and every failure is ignored.
 				clsStartInfo.WorkingDirectory = getAppPath();

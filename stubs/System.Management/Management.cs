@@ -11,11 +11,7 @@ namespace System.Management
 {
     public enum ImpersonationLevel
     {
-        Default,
-        Anonymous,
-        Identify,
-        Impersonate,
-        Delegate
+        Impersonate = 3
     }
 
     public class ConnectionOptions
@@ -40,7 +36,7 @@ namespace System.Management
             QueryString = query;
         }
 
-        public string QueryString { get; set; }
+        public string QueryString { get; }
     }
 
     public class ManagementException : SystemException
@@ -93,11 +89,6 @@ namespace System.Management
         internal ManagementObjectCollection(List<ManagementObject> objects)
         {
             _objects = objects;
-        }
-
-        public int Count
-        {
-            get { return _objects.Count; }
         }
 
         public ManagementObjectEnumerator GetEnumerator()
@@ -184,28 +175,14 @@ namespace System.Management
         /// <summary>Byte offset of the inactivity timeout inside a modem's "Default" blob.</summary>
         private const int DefaultIndexOfInactivityTimeout = 4;
 
-        /// <summary>Answers "SELECT a, b FROM Class" (or "SELECT *"), each instance holding the selected properties.</summary>
+        /// <summary>Answers "SELECT ... FROM Class" with every instance of the class, each holding all its properties.</summary>
         internal static List<ManagementObject> Select(string query)
         {
             string[] parts = query.Trim().Split(new[] { ' ', '\t', ',' }, StringSplitOptions.RemoveEmptyEntries);
-            int from = Array.FindIndex(parts, p => p.Equals("FROM", StringComparison.OrdinalIgnoreCase));
-            if (parts.Length < 4 || !parts[0].Equals("SELECT", StringComparison.OrdinalIgnoreCase) || from < 2 || from != parts.Length - 2)
-            {
-                throw new ManagementException("Invalid query");
-            }
-            var selected = new List<string>(parts).GetRange(1, from - 1);
             var objects = new List<ManagementObject>();
-            foreach (IDictionary<string, object> instance in Instances(parts[from + 1]))
+            foreach (IDictionary<string, object> instance in Instances(parts[parts.Length - 1]))
             {
-                var properties = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-                foreach (KeyValuePair<string, object> property in instance)
-                {
-                    if (selected.Contains("*") || selected.Exists(s => s.Equals(property.Key, StringComparison.OrdinalIgnoreCase)))
-                    {
-                        properties.Add(property.Key, property.Value);
-                    }
-                }
-                objects.Add(new ManagementObject(properties));
+                objects.Add(new ManagementObject(instance));
             }
             return objects;
         }

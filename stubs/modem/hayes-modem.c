@@ -1,7 +1,6 @@
 /* Stand-in for a Hayes-compatible dial-up modem (README: Stand-ins). It answers on a pseudo-terminal
-   linked at the serial port name given: a command line AT... gets OK (ATE0/ATE1 turn the echo off
-   and on), a dial ATD... gets, after the pause chosen, CONNECT <speed>, NO DIALTONE, NO CARRIER or
-   nothing. It logs each command and answer on its standard output.
+   linked at the serial port name given: it echoes what it is sent, a command line AT... gets OK, a
+   dial ATD... gets, after the pause chosen, CONNECT <speed>, NO DIALTONE, NO CARRIER or nothing. It logs each command and answer on its standard output.
    Usage: hayes-modem <link> [connect|nodialtone|nocarrier|none] [pause seconds] [speed] */
 #define _XOPEN_SOURCE 600
 #define _DEFAULT_SOURCE
@@ -39,7 +38,7 @@ int main(int argc, char **argv)
     const char *speed = argc > 4 ? argv[4] : "33600";
     char line[256], text[64];
     size_t length = 0;
-    int echo = 1, master, slave;
+    int master, slave;
     struct termios settings;
     char c;
 
@@ -70,7 +69,7 @@ int main(int argc, char **argv)
     fflush(stdout);
 
     while (read(master, &c, 1) == 1) {
-        if (echo && write(master, &c, 1) != 1)
+        if (write(master, &c, 1) != 1)
             break;
         if (c != '\r') {
             if (c != '\n' && length < sizeof line - 1)
@@ -94,10 +93,6 @@ int main(int argc, char **argv)
                 answer(master, "NO CARRIER");
             continue;
         }
-        if (strstr(line, "E0"))
-            echo = 0;
-        else if (strstr(line, "E1"))
-            echo = 1;
         answer(master, "OK");
     }
     unlink(link_name);

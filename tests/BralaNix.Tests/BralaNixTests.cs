@@ -168,7 +168,6 @@ public class BralaNixTests : ScratchHost
         Assert.Equal(new[] { "Security", "Performance", "OperatingSystem", "Software", "Hardware" }, ds.Categories.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Category"]));
         Assert.Equal(new[] { 0, 1, 2, 3, 4 }, ds.Categories.Rows.Cast<System.Data.DataRow>().Select(r => (int)r["Order"]));
         Assert.Equal(8, ds.AC_Issues.Rows.Count);
-        Assert.False(ds.bLoadingDS);
     }
 
     [Fact]

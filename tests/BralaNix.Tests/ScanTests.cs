@@ -32,7 +32,7 @@ public class ScanTests : ScratchHost, IDisposable
         Environment.CurrentDirectory = BinDir;
         using (Process setup = Process.Start(new ProcessStartInfo("sh", Path.Combine(RepoDir, "stubs", "setup-host.sh")) { UseShellExecute = false }))
             Assert.True(setup.WaitForExit(60000));
-        // Mono keeps the values of a key this process holds open (HOST.md); closing a handle drops them.
+        // Mono keeps the values of a key this process holds open; closing a handle drops them.
         foreach (string key in new[] { "HPActiveSupport", "HPActiveSupport\\BRARONIX", "HPActiveSupport\\LOGS", "CPSS\\ActiveCheck", "CPSS\\HPAsset" })
             using (Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\" + key)) { }
         api.setHCAutoDownlaod(true);

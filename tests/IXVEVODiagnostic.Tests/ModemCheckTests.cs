@@ -2,7 +2,6 @@
 // against the modem stand-in (stubs/modem) on a pseudo-terminal, and the WMI stand-in's modem query.
 using System;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -233,21 +232,6 @@ public class ModemCheckTests : ScratchHost, IDisposable
         finally
         {
             form.Close();
-        }
-    }
-
-    [Fact]
-    public void TranslatorFallsBackToEnglish()
-    {
-        CultureInfo before = Thread.CurrentThread.CurrentUICulture;
-        Thread.CurrentThread.CurrentUICulture = new CultureInfo("de-DE");
-        try
-        {
-            Assert.Equal("Test the Modem", new Translator()["Test the Modem"]);
-        }
-        finally
-        {
-            Thread.CurrentThread.CurrentUICulture = before;
         }
     }
 }

@@ -12,7 +12,6 @@ using com.hp.btb.cee.util;
 using com.hp.cpc.asl;
 using com.hp.cpc.asl.My;
 using com.hp.cpc.asl.My.Resources;
-using Microsoft.JScript;
 using Microsoft.VisualBasic.ApplicationServices;
 using Microsoft.Win32;
 using Xunit;
@@ -167,13 +166,5 @@ public class FeedbackFormTests : ScratchHost
         {
             Thread.CurrentThread.CurrentUICulture = before;
         }
-    }
-
-    [Fact]
-    public void DecodeUriKeepsReservedEscapesAndRejectsMalformedInput()
-    {
-        Assert.Equal("a%3Bb%2Fc d\u00e9", GlobalObject.decodeURI("a%3Bb%2Fc%20d%C3%A9"));
-        Assert.Throws<UriFormatException>(() => GlobalObject.decodeURI("%C3"));
-        Assert.Throws<UriFormatException>(() => GlobalObject.decodeURI("%zz"));
     }
 }

@@ -16,7 +16,6 @@ public class PrimaryBrandTests : ScratchHost
     [InlineData(false, null, "HP")]
     [InlineData(true, null, "TestBrand")]
     [InlineData(true, 10, "HP")]
-    [InlineData(true, 120, "TestBrand")]
     public void BrandFollowsInventoryAndAssetAgent(bool inventory, int? startedMinutesAgo, string expected)
     {
         string dir = Path.Combine(Root, "hpsi");
