@@ -16,8 +16,9 @@ namespace HP.ActiveSupportLibrary
     public partial class ActiveSupportLibrary
     {
         private FileSystemWatcher resultsWatcher;
+        private DateTime resultsRaised;
 
-        // Raised, on a worker thread, each time HealthCheckAC.xml is written.
+        // Raised, on a worker thread, once each time HealthCheckAC.xml is written, when it is whole.
         public event ASLApplication_StatusChange ASLChangeEvent;
 
         // With listen, the results file is watched for ASLChangeEvent (when its folder exists).
@@ -34,8 +35,25 @@ namespace HP.ActiveSupportLibrary
             }
         }
 
+        // The watcher reports every write, on several threads at once, while the file may still be
+        // half written: the event waits for a write time not raised yet whose file loads as XML.
         private void resultsChanged(object sender, FileSystemEventArgs e)
         {
+            lock (resultsWatcher)
+            {
+                DateTime written = File.GetLastWriteTimeUtc(e.FullPath);
+                if (written == resultsRaised)
+                    return;
+                try
+                {
+                    new XmlDocument().Load(e.FullPath);
+                }
+                catch (Exception)
+                {
+                    return;    // not whole yet: the rest of the write reports again
+                }
+                resultsRaised = written;
+            }
             ASLApplication_StatusChange handler = ASLChangeEvent;
             if (handler != null)
             {
