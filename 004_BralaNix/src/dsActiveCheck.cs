@@ -16,6 +16,11 @@ namespace BralaNix
         /// </summary>
         internal bool bLoadingDS;
 
+        /// <summary>
+        /// The write time of HealthCheckAC.xml at the last load; null before the first.
+        /// </summary>
+        private DateTime? dtResultsLoaded;
+
         private AC_ResultsDataTable tableAC_Results;
         private DataTable tableCategories;
         private DataTable tableSeverityOverall;
@@ -49,9 +54,11 @@ namespace BralaNix
         public AC_IssuesDataTable AC_Issues { get { return tableAC_Issues; } }
 
         /// <summary>
-        /// Reloads every table: the categories from the HealthCheckCategories resource, the
-        /// detected issues of HealthCheckAC.xml (less those ignored until a later date), and every
-        /// known check of issuelist.xml. Titles and solutions come from the rule file
+        /// Reloads every table on the first call and whenever HealthCheckAC.xml has been written since
+        /// the last load; otherwise keeps what it holds, with ignoreIssue's edits. It reads the
+        /// categories from the HealthCheckCategories resource, the detected issues of
+        /// HealthCheckAC.xml (less those ignored until a later date), and every known check of
+        /// issuelist.xml. Titles and solutions come from the rule file
         /// guid\&lt;GUID&gt;.xml; an issue whose rule file has no title in the language is left out.
         /// </summary>
         internal void loadAcData()
@@ -60,6 +67,11 @@ namespace BralaNix
             try
             {
                 csSettings HCSettings = new csSettings();
+                DateTime dtResults = File.GetLastWriteTimeUtc(HCSettings.getLogPath() + "HealthCheckAC.xml");
+                if (dtResults == dtResultsLoaded)
+                {
+                    return;
+                }
                 string strLang = HCSettings.getAslLanguage();
                 Clear();
 
@@ -136,6 +148,7 @@ namespace BralaNix
                         tableAC_Issues.Rows.Add(row);
                     }
                 }
+                dtResultsLoaded = dtResults;
             }
             finally
             {

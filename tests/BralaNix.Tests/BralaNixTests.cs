@@ -115,14 +115,31 @@ public class BralaNixTests : ScratchHost
     [Fact]
     public void IgnoredIssueLeavesNowAndAtTheNextLoadUntilItsDate()
     {
-        string logs = NewHost(issue("S1", "Security", "Alert") + issue("W1", "Software", "Warning", "30") + issue("W2", "Software", "Warning", "30"));
+        string logs = NewHost(issue("S1", "Security", "Alert") + issue("W1", "Software", "Warning", "30") + issue("W2", "Software", "Warning"));
         using (frmWelcome welcome = Shown(new frmWelcome(false)))
         {
             DataGridView recommended = field<DataGridView>(welcome, "dgrRecommended");
-            Rectangle ignore = recommended.GetCellDisplayRectangle(2, Array.IndexOf(column(recommended, 11), "W1"), false);
-            call(welcome, "dgrRecommended_MouseDown", recommended, new MouseEventArgs(MouseButtons.Left, 1, ignore.X + ignore.Width / 2, ignore.Y + ignore.Height / 2, 0));
+            Action<string> ignore = guid =>
+            {
+                Rectangle cell = recommended.GetCellDisplayRectangle(2, Array.IndexOf(column(recommended, 11), guid), false);
+                call(welcome, "dgrRecommended_MouseDown", recommended, new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0));
+            };
+            ignore("W1");
             Assert.Equal(new[] { "W2" }, column(recommended, 11));
             Assert.Equal("1 items", field<Label>(welcome, "lblRecCount").Text);
+
+            // No days (empty Persistance): hidden only until the next results file.
+            ignore("W2");
+            var shown = field<dsActiveCheck>(welcome, "ds");
+            Assert.Equal(new[] { "S1" }, shown.AC_Results.Rows.Cast<dsActiveCheck.AC_ResultsRow>().Select(r => r.GUID));
+            Assert.Equal(0, (int)shown.SeverityOverall.Rows[0]["Recommended"]);
+            Assert.Equal(0, (int)shown.Categories.Rows.Find("Software")["Recommended"]);
+            Assert.Equal("0 items", field<Label>(welcome, "lblRecCount").Text);
+            File.WriteAllText(logs + "HealthCheckAC.xml", File.ReadAllText(logs + "HealthCheckAC.xml"));
+            for (DateTime end = DateTime.Now.AddSeconds(10); recommended.RowCount == 0 && DateTime.Now < end; Thread.Sleep(50))
+                Application.DoEvents();
+            Assert.Equal(new[] { "W2" }, column(recommended, 11));
+            Assert.Equal(1, (int)shown.Categories.Rows.Find("Software")["Recommended"]);
         }
         var persistance = new XmlDocument();
         persistance.Load(logs + "HC_Persistance.xml");
@@ -136,6 +153,7 @@ public class BralaNixTests : ScratchHost
 
         ignored.SetAttribute("Date", DateTime.Today.ToShortDateString());
         persistance.Save(logs + "HC_Persistance.xml");
+        ds = new dsActiveCheck();
         ds.loadAcData();
         Assert.Contains("W1", ds.AC_Results.Rows.Cast<dsActiveCheck.AC_ResultsRow>().Select(r => r.GUID));
     }
