@@ -20,10 +20,13 @@ namespace com.hp.cpc.asl
             lblPrivacy.Location = new Point(8, 8);
             lblPrivacy.Size = new Size(384, 112);
             lblPrivacy.Name = "lblPrivacy";
+            lblPrivacy.Text = "This feedback tool does not collect any personally identifiable information about you.  So that HP can correlate your feedback with the applicable product, the tool collects information about:\r\n"
+                + "    \u2666  help topic referenced\r\n    \u2666  computer brand, model name, and number\r\n    \u2666  operating system and language\r\n";
             lblOnlineLink.Font = new Font("Segoe UI", 8.25F);
             lblOnlineLink.Location = new Point(8, 124);
             lblOnlineLink.Size = new Size(384, 18);
             lblOnlineLink.Name = "lblOnlineLink";
+            lblOnlineLink.Text = "Read the full HP privacy statement online";
             BackColor = SystemColors.Info;
             ClientSize = new Size(400, 148);
             Controls.Add(lblPrivacy);
