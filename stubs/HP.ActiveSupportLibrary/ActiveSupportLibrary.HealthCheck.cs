@@ -1,8 +1,9 @@
 // Stand-in members of the outside support library (see ActiveSupportLibrary.cs) for the Health Check
-// window: the status event raised when the results file changes, the last health status, the Auto
-// setting and the ignored issues (HC_Persistance.xml beside the results file, in the LOGS Path).
+// window: the status event raised when a scan's results file is written, the last health status, the
+// Auto setting and the ignored issues (HC_Persistance.xml beside the results file, in the LOGS Path).
 using System;
 using System.IO;
+using System.Threading;
 using System.Xml;
 
 namespace HP.ActiveSupportLibrary
@@ -18,7 +19,8 @@ namespace HP.ActiveSupportLibrary
         private FileSystemWatcher resultsWatcher;
         private DateTime resultsRaised;
 
-        // Raised, on a worker thread, once each time HealthCheckAC.xml is written, when it is whole.
+        // Raised, on a worker thread, once each time HealthCheckAC.xml is written, when it is whole and
+        // the scan that wrote it has ended.
         public event ASLApplication_StatusChange ASLChangeEvent;
 
         // With listen, the results file is watched for ASLChangeEvent (when its folder exists).
@@ -36,7 +38,9 @@ namespace HP.ActiveSupportLibrary
         }
 
         // The watcher reports every write, on several threads at once, while the file may still be
-        // half written: the event waits for a write time not raised yet whose file loads as XML.
+        // half written: the event waits for a write time not raised yet whose file loads as XML. The
+        // service writes LastRun after the file, and removes its request once that scan has ended: while
+        // the request is taken (""), the event waits for that too, polling as runHealthCheckScan does.
         private void resultsChanged(object sender, FileSystemEventArgs e)
         {
             lock (resultsWatcher)
@@ -53,6 +57,10 @@ namespace HP.ActiveSupportLibrary
                     return;    // not whole yet: the rest of the write reports again
                 }
                 resultsRaised = written;
+            }
+            while (getValue("CPSS\\ActiveCheck", ScanRequest) == "")
+            {
+                Thread.Sleep(1000);
             }
             ASLApplication_StatusChange handler = ASLChangeEvent;
             if (handler != null)
