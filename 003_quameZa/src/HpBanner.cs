@@ -27,12 +27,12 @@ namespace quameZa
 			graph.SmoothingMode = SmoothingMode.Default;
 			Rectangle gradientRect = ClientRectangle;
 			// The gradient stops 400 pixels short of the right edge, where the 408-wide header
-			// graphic covers it with an 8-pixel overlap; a panel narrower than 400 gives a
-			// non-positive width.
+			// graphic covers it with an 8-pixel overlap; a panel of 400 or less has no gradient.
 			gradientRect.Width -= 400;
-			LinearGradientBrush Brush=new LinearGradientBrush(gradientRect, Color.FromArgb(189, 190, 191), Color.White, 
-				LinearGradientMode.Horizontal);
-			graph.FillRectangle(Brush, gradientRect);
+			if (gradientRect.Width > 0)
+				using (LinearGradientBrush Brush=new LinearGradientBrush(gradientRect, Color.FromArgb(189, 190, 191), Color.White, 
+					LinearGradientMode.Horizontal))
+					graph.FillRectangle(Brush, gradientRect);
 			// Rescaled and reallocated on every paint, so the drawing cost grows with how often
 			// the panel repaints.
 			Bitmap rightGraphic = new Bitmap(imgResources.bc_header_bleed, new Size(408, Height));
@@ -40,6 +40,7 @@ namespace quameZa
 			// gradient shows through.
 			rightGraphic.MakeTransparent();
 			graph.DrawImage(rightGraphic, new Point(ClientRectangle.Width - rightGraphic.Width, 0));
+			rightGraphic.Dispose();
 			Image leftGraphic;
 			int logoWidth = 0;
 			
@@ -48,13 +49,19 @@ namespace quameZa
 			
 			Bitmap logo = new Bitmap(leftGraphic, new Size(logoWidth, Height));
 			graph.DrawImage(logo, new Point(0, 0));
+			logo.Dispose();
+			Font font = new Font("Arial", 20);
 			Rectangle productNameRect = 
-				new Rectangle(logoWidth, 0, (int)graph.MeasureString(Resources.strFormText,new Font("Arial", 20)).Width+5, Height);
+				new Rectangle(logoWidth, 0, (int)graph.MeasureString(Resources.strFormText,font).Width+5, Height);
 			StringFormat stringFormat=new StringFormat();
 			stringFormat.Alignment=StringAlignment.Near; 
 			stringFormat.LineAlignment=StringAlignment.Center;			
+			SolidBrush textBrush = new SolidBrush(Color.DarkBlue);
 			graph.DrawString(Resources.strFormText, 
-				new Font("Arial", 20), new SolidBrush(Color.DarkBlue), productNameRect, stringFormat);
+				font, textBrush, productNameRect, stringFormat);
+			textBrush.Dispose();
+			stringFormat.Dispose();
+			font.Dispose();
 		}
 		
 		

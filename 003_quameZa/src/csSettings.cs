@@ -54,11 +54,11 @@ namespace quameZa
         internal bool hcAutoDownload
             { get
             {
-                if (Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath()
-                     + @"MellaDor\HPActiveSupport\HPHC") != null)
+                using (RegistryKey hcKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath()
+                     + @"MellaDor\HPActiveSupport\HPHC"))
+                if (hcKey != null)
                 {
-                    if ((string)Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath()
-                     + @"MellaDor\HPActiveSupport\HPHC").GetValue("Download") == "Yes")
+                    if ((string)hcKey.GetValue("Download") == "Yes")
                         return true;
                     else
                         return false;
@@ -85,11 +85,11 @@ namespace quameZa
             {
                 try
                 {
-                    if (Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath()
-                     + @"MellaDor\HPActiveSupport\HPHC") != null)
+                    using (RegistryKey hcKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath()
+                     + @"MellaDor\HPActiveSupport\HPHC"))
+                    if (hcKey != null)
                     {
-                        if ((string)Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath()
-                         + @"MellaDor\HPActiveSupport\HPHC").GetValue("Send") == "Yes")
+                        if ((string)hcKey.GetValue("Send") == "Yes")
                             return true;
                         else
                             return false;
@@ -116,6 +116,7 @@ namespace quameZa
         {
             RegistryKey aslKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport");
             object objX = aslKey.GetValue("Version");
+            aslKey.Close();
             return (string)objX;
         }
 
@@ -123,6 +124,7 @@ namespace quameZa
         {
             RegistryKey hcKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport\HPSI");
             object objX = hcKey.GetValue("Path");
+            hcKey.Close();
             return (string)objX;
         }
 
@@ -136,7 +138,8 @@ namespace quameZa
             try
             {
                 string setPath = "";
-                if (Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\" + @"MellaDor\HPActiveSupport") != null)
+                using (RegistryKey wowKey = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\" + @"MellaDor\HPActiveSupport"))
+                if (wowKey != null)
                     setPath = @"Wow6432Node\";
 
                 return setPath;
@@ -191,6 +194,7 @@ namespace quameZa
         {
             RegistryKey geLog = Registry.LocalMachine.OpenSubKey(@"Software\"+set64BitPath()+@"MellaDor\HPActiveSupport\LOGS");
             object log =geLog.GetValue("Path");
+            geLog.Close();
             return (string)log;
         }
 
@@ -199,6 +203,7 @@ namespace quameZa
 
             RegistryKey hcKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport\HPHC");
             object objX = hcKey.GetValue("Path");
+            hcKey.Close();
             return (string)objX;
 
 
@@ -234,16 +239,15 @@ namespace quameZa
                 // Used when WMI gives no Locale value; the result keeps the WMI text form, a
                 // four-digit hexadecimal LCID.
                 string locale = "0409";
-                var searcher = new ManagementObjectSearcher("Select * from Win32_OperatingSystem");
-                ManagementObjectCollection managementObjectCollection = searcher.Get();
+                using (var searcher = new ManagementObjectSearcher("Select * from Win32_OperatingSystem"))
+                using (ManagementObjectCollection managementObjectCollection = searcher.Get())
                 // If several instances are returned, the last non-null Locale wins.
                 foreach (ManagementObject managementObject in managementObjectCollection)
                 {
                     if (managementObject["Locale"] != null)
                     { locale = managementObject["Locale"].ToString(); }
+                    managementObject.Dispose();
                 }
-                managementObjectCollection.Dispose();
-                searcher.Dispose();
 
                 return locale;
             }

@@ -34,6 +34,10 @@ public class PaintTests : ScratchHost
                 title = c.B > 100 && c.R < 60 && c.G < 60;
             }
         Assert.True(title);
+
+        // Docked in a window of 400 pixels or less, the banner still paints: logo and title, no gradient.
+        banner.Width = 400;
+        Assert.Equal(Color.White.ToArgb(), paint(banner).GetPixel(40, 62).ToArgb());
     }
 
     [Fact]
