@@ -18,7 +18,8 @@ namespace HealthCheckScheduler
             try
             {
                 string strReg = "";
-                if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\MellaDor\HPActiveSupport") != null)
+                using (Microsoft.Win32.RegistryKey wowKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\MellaDor\HPActiveSupport"))
+                if (wowKey != null)
                 {
                     strReg = "Wow6432Node\\";
                 }
@@ -35,14 +36,13 @@ namespace HealthCheckScheduler
 
             get
             {
-                // The key is opened twice and set64BitPath runs twice. A key deleted between the
-                // two opens would throw here.
-                if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC") != null)
+                using (Microsoft.Win32.RegistryKey hcKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC"))
+                if (hcKey != null)
                 {
                     // The cast and == compare the string exactly: only "Yes" enables it, so "yes",
                     // "YES" or a missing value all read as false. A non-string value makes the
                     // cast throw, and this getter has no catch.
-                    if ((string)Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC").GetValue("Download") == "Yes")
+                    if ((string)hcKey.GetValue("Download") == "Yes")
                     {
                         return true;
                     }
@@ -86,6 +86,7 @@ namespace HealthCheckScheduler
         {
             Microsoft.Win32.RegistryKey hweScanv2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport");
             object pathEntry = hweScanv2.GetValue("HPSI");
+            hweScanv2.Close();
             return (string)pathEntry;
         }
 
@@ -93,6 +94,7 @@ namespace HealthCheckScheduler
         {
             Microsoft.Win32.RegistryKey logKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS");
             object logPathEntry = logKey.GetValue("Path");
+            logKey.Close();
             return (string)logPathEntry;
 
         }
@@ -101,6 +103,7 @@ namespace HealthCheckScheduler
         {
             Microsoft.Win32.RegistryKey AppVersion = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport");
             object AppVersionEntry = AppVersion.GetValue("Version");
+            AppVersion.Close();
             return (string)AppVersionEntry;
         }
 
@@ -108,6 +111,7 @@ namespace HealthCheckScheduler
         {
             Microsoft.Win32.RegistryKey HPHSList = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC");
             object pathEntry = HPHSList.GetValue("Path");
+            HPHSList.Close();
             return (string)pathEntry;
         }
 
@@ -191,9 +195,10 @@ namespace HealthCheckScheduler
         /// </summary>
         internal string getLastRun()
         {
-            if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC") != null)
+            using (Microsoft.Win32.RegistryKey hcKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC"))
+            if (hcKey != null)
             {
-                return (string)Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC").GetValue("LastRun");
+                return (string)hcKey.GetValue("LastRun");
             }
             else
             {
@@ -209,9 +214,10 @@ namespace HealthCheckScheduler
         {
             try
             {
-                if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC") != null)
+                using (Microsoft.Win32.RegistryKey hcKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC"))
+                if (hcKey != null)
                 {
-                    if ((string)Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC").GetValue("Send") == "Yes")
+                    if ((string)hcKey.GetValue("Send") == "Yes")
                     {
                         return true;
                     }
@@ -228,9 +234,10 @@ namespace HealthCheckScheduler
         {
             get
             {
-                if (Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC") != null)
+                using (Microsoft.Win32.RegistryKey hcKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC"))
+                if (hcKey != null)
                 {
-                    string strPhp = (string)Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC").GetValue("LastRun");
+                    string strPhp = (string)hcKey.GetValue("LastRun");
                     // This normalizes null and empty values to "", so callers need only test for
                     // an empty string.
                     if (strPhp == null || strPhp.Length < 1)
