@@ -30,7 +30,7 @@ namespace SystemInfoFxControls {
             if (this.txtcpcModelNumber.Text != null && this.txtcpcModelNumber.Text != "" ||
                 this.txtCpcServiceID.Text != null && this.txtCpcServiceID.Text != "" ||
                 this.txtCpcSoftwareBuild.Text != null && this.txtCpcSoftwareBuild.Text != "")
-                this.tabNpcServiceID.Visibility = System.Windows.Visibility.Hidden;
+                this.tabNpcServiceID.Visibility = System.Windows.Visibility.Collapsed;
             else {
                 // No Cpc field has text, so the three Cpc tabs are collapsed and take no layout
                 // space.

@@ -36,6 +36,13 @@ namespace SystemInfoFxControls
             return strValue == null ? null : strValue.Replace("'", "''");
         }
 
+        string escapeLike(string strValue)
+        {
+            // For a LIKE pattern: wildcards and brackets in the text are matched as themselves
+            // inside brackets, after the quotes are doubled.
+            return strValue == null ? null : System.Text.RegularExpressions.Regex.Replace(escapeFilter(strValue), @"[*%\[\]]", "[$0]");
+        }
+
         public void doSearch(string strSearchText)
         {
             dsAssetAgent dsAA = new dsAssetAgent();
@@ -61,9 +68,9 @@ namespace SystemInfoFxControls
             }
 
             // LIKE with a pattern on both sides matches the search text anywhere in Value. Single
-            // quotes are doubled first so that text such as O'Brien stays inside the filter's
-            // string literal.
-            DataRow[] drResults = dsAA.Tables["AAResults"].Select("Value Like '%" + escapeFilter(strSearchText) + "%'");
+            // quotes are doubled so that text such as O'Brien stays inside the filter's string
+            // literal, and *, %, [ and ] in the text match only themselves.
+            DataRow[] drResults = dsAA.Tables["AAResults"].Select("Value Like '%" + escapeLike(strSearchText) + "%'");
             // Records each page already added as a tab, so one page appears only once even when
             // several values or labels point to it. The index i is the next free slot.
             string[] siPages = new string[500];
@@ -96,7 +103,7 @@ namespace SystemInfoFxControls
 
             // The second pass matches the search text against page labels as well as collected
             // values. Pages already added by the value pass are skipped.
-            DataRow[] drLabels = dsAA.Tables["SIPages"].Select("Label Like '%" + escapeFilter(strSearchText) + "%'");
+            DataRow[] drLabels = dsAA.Tables["SIPages"].Select("Label Like '%" + escapeLike(strSearchText) + "%'");
 
             foreach (DataRow drRow in drLabels)
             {
