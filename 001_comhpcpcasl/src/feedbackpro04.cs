@@ -737,7 +737,9 @@ public class feedbackpro04 : Form
 						Directory.CreateDirectory(ceePath);
 					} catch (Exception er) {
 						debugMessage(ceePath + ": " + er.Message);
-						// Without the folder nothing can be saved, so submitting stops here.
+						// Without the folder nothing can be saved, so submitting stops here and
+						// the hidden form closes.
+						Close();
 						return;
 					}
 				}
@@ -791,6 +793,9 @@ public class feedbackpro04 : Form
 						}
 						else if (optionNo4.Checked) {
 							questionaireInfo += "4;";
+						}
+						else if (optionNo5.Checked) {
+							questionaireInfo += "5;";
 						}
 						
 						//Comments
@@ -1256,12 +1261,13 @@ public class feedbackpro04 : Form
 				if (File.Exists(RSFile)) {
 					StreamReader sr = new StreamReader(RSFile);
 					string text = sr.ReadToEnd();
+					sr.Close();
 					string textLower = text.ToLower();
 					// The key search ignores case. The value runs from after the key to the next
 					// carriage return, so "ModelNumber=ABC123\r\n" gives "ABC123". A key on a last
 					// line with no "\r" yields "".
 					int startPos = textLower.IndexOf(searchStr.ToLower());
-					if (startPos > 0) {
+					if (startPos >= 0) {
 						int endPos = text.IndexOf("\r", startPos);
 						if (endPos > 0) {
 							retVal = text.Substring(startPos + searchStr.Length, endPos - startPos - searchStr.Length);

@@ -45,8 +45,7 @@ public class FeedbackFormTests : ScratchHost
         seed(Registry.LocalMachine, "HARDWARE\\DESCRIPTION\\System\\BIOS", "SystemProductName", model);
     }
 
-    // The ini file the registry names for the model number; a new one each time, as the form
-    // leaves the file it read open.
+    // The ini file the registry names for the model number.
     static void ini(string text)
     {
         string file = Path.Combine(Root, Guid.NewGuid().ToString("N") + ".ini");
@@ -104,8 +103,10 @@ public class FeedbackFormTests : ScratchHost
         Assert.Equal("AB123X", payload["modelNumber"].InnerText);
     }
 
-    [Fact]
-    public void NoChoiceClearsTheYesSideAndTakesTheModelFromSystemInfo()
+    [Theory]
+    [InlineData("optionNo3", 3)]
+    [InlineData("optionNo5", 5)]
+    public void NoChoiceClearsTheYesSideAndTakesTheModelFromSystemInfo(string option, int subOption)
     {
         bios(null, null);
         ini("[HPQware]\r\nPCBRAND=x\r\n");
@@ -117,11 +118,11 @@ public class FeedbackFormTests : ScratchHost
         seed(Registry.LocalMachine, "Software\\MellaDor\\HPActiveSupport\\HPSI", "launchPath", npc + "\\HPSI.exe");
         feedbackpro04 form = open("HPTCE", "1", "src", "os=win", "ctx", "1");
         form.txtYesComment.Text = "set aside";
-        form.optionNo3.PerformClick();
+        ((System.Windows.Forms.RadioButton)form.grpBox3.Controls[option]).PerformClick();
         Assert.Equal("", form.txtYesComment.Text);
         form.txtNoComment.Text = "broken";
         XmlElement payload = submit(form);
-        Assert.Equal("mainOption=2;subOption=3;", payload["questionaireInfo"].InnerText);
+        Assert.Equal("mainOption=2;subOption=" + subOption + ";", payload["questionaireInfo"].InnerText);
         Assert.Equal("broken", payload["comments"].InnerText);
         Assert.Equal("SKU-77", payload["modelNumber"].InnerText);
     }
