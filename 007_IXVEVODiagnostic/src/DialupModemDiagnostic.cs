@@ -135,10 +135,13 @@ namespace IXVEVO.Diagnostic
                 else if(_inactivityTimerTested)
                     _callWaitingTested = true;
 
-                // The connection test runs at most once per pass. EndTest resets
-                // _modemConnectTested for the next pass.
+                // The connection test runs at most once per pass: BeginConnect sets
+                // _modemConnectTested as the call starts, its panels are shown again while it
+                // runs, and EndTest resets it for the next pass.
                 if (_callWaitingTested && !_modemConnectTested)
                     Connect();
+                else if (_modemConnectTested)
+                    UpdateResponsePanel(new Control[] { _statusPnl, _callPnl, _timePnl, _cancelBtn });
             }
         }
 
@@ -383,6 +386,7 @@ namespace IXVEVO.Diagnostic
         {
             // block the user from futher input while testing
             _callPnl.Enabled = false;
+            _modemConnectTested = true;
             _cancelBtn.Visible = true;
 
             _statusPnl.Visible = true;

@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using IXVEVO.Diagnostic;
@@ -168,6 +169,34 @@ public class ModemCheckTests : ScratchHost, IDisposable
             using (var location = Registry.LocalMachine.CreateSubKey(Location))
                 location.SetValue("Flags", 0, RegistryValueKind.DWord);
         }
+    }
+
+    [Fact]
+    public void SettingTheDteWhileTheCallRunsDialsOnce()
+    {
+        StartModem("connect");
+        // Call waiting not disabled yet.
+        using (var location = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Telephony\Locations\Location1"))
+            location.SetValue("Flags", 0, RegistryValueKind.DWord);
+        var form = new DiagnosticForm(new Engine(DialupModemDiagnosticMode.real));
+        try
+        {
+            form.Show();
+            Click(form, "Skip");
+            Click(form, "Set inactivity time to Zero");
+            Click(form, "Disable call waiting");
+            // The skipped DTE speed is set after all, while the call is counted down.
+            Click(form, "Set DTE to Maximum");
+            Assert.NotNull(Find(form, "Cancel test"));
+            Assert.True(Until(() => Find(form, "The test connection was successful") != null, 10));
+        }
+        finally
+        {
+            form.Close();
+        }
+        _modem.Kill();
+        _modem.WaitForExit();
+        Assert.Single(Regex.Matches(_modem.StandardOutput.ReadToEnd(), "-> ATD"));
     }
 
     [Theory]
