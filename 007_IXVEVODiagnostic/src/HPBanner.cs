@@ -79,6 +79,8 @@ namespace IXVEVO.Diagnostic
             Bitmap hpImage = new Bitmap(bitmap1, new Size(468, Height));
             hpImage.MakeTransparent();
             _graphics.DrawImage(hpImage, new Point(ClientRectangle.Width - hpImage.Width, 0));
+            hpImage.Dispose();
+            bitmap1.Dispose();
 
             // draw in the logo
             Bitmap logoImage = new Bitmap(GetType(), _isSolvorix ? "images.logo_CPQ.png" : "images.logo_HP.png");
@@ -86,6 +88,8 @@ namespace IXVEVO.Diagnostic
             // = 80.
             Bitmap logoImage1 = new Bitmap(logoImage, new Size(80, Height));
             _graphics.DrawImage(logoImage1, new Point(0,0));
+            logoImage1.Dispose();
+            logoImage.Dispose();
 
             // draw the title
             int stringWidth = 5 * (int)_graphics.MeasureString(Text, Font).Width/4;

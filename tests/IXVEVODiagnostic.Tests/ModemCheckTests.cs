@@ -2,6 +2,7 @@
 // against the modem stand-in (stubs/modem) on a pseudo-terminal, and the WMI stand-in's modem query.
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -246,6 +247,30 @@ public class ModemCheckTests : ScratchHost, IDisposable
         Registry.LocalMachine.DeleteSubKeyTree(ClassKey, false);
         Registry.LocalMachine.CreateSubKey(ClassKey).Close();
         Assert.Null(DialupModem.GetOneModem());
+    }
+
+    [Fact]
+    public void RepaintingTheBannerKeepsNoBitmaps()
+    {
+        var form = new DiagnosticForm(new Engine(DialupModemDiagnosticMode.testNoneFound));
+        try
+        {
+            form.Show();
+            // The banner, docked on top, is the window's last control.
+            Control banner = form.Controls[form.Controls.Count - 1];
+            Process process = Process.GetCurrentProcess();
+            long before = process.WorkingSet64;
+            using (var bitmap = new Bitmap(banner.Width, banner.Height))
+                for (int i = 0; i < 500; i++)
+                    banner.DrawToBitmap(bitmap, banner.ClientRectangle);
+            process.Refresh();
+            // The four bitmaps of 500 paints, kept, would hold some 200 MB.
+            Assert.InRange(process.WorkingSet64 - before, long.MinValue, 100L << 20);
+        }
+        finally
+        {
+            form.Close();
+        }
     }
 
     [Fact]
