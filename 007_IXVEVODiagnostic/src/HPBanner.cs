@@ -71,6 +71,7 @@ namespace IXVEVO.Diagnostic
                                                     Color.FromArgb(189, 190, 191), Color.White,
                                                     LinearGradientMode.Horizontal);
             _graphics.FillRectangle(backgroundBrush, bgrect);
+            backgroundBrush.Dispose();
 
             // draw in the banner image
             Bitmap bitmap1 = new Bitmap(GetType(), "images.ba_modemcheck.png");
@@ -97,7 +98,8 @@ namespace IXVEVO.Diagnostic
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Near;
             stringFormat.LineAlignment = StringAlignment.Center;
-            _graphics.DrawString(Text, Font, new SolidBrush(Color.Black), stringRectangle, stringFormat);
+            _graphics.DrawString(Text, Font, Brushes.Black, stringRectangle, stringFormat);
+            stringFormat.Dispose();
         }
 
         protected bool GetIsSolvorix()
