@@ -78,6 +78,7 @@ namespace IXVEVO.Diagnostic
                 // Set image
                 Bitmap bitmap = new Bitmap(GetType(), imageName);
                 Bitmap icon = new Bitmap(bitmap, new Size(16, 16));
+                bitmap.Dispose();
                 // The first assignment creates the picture box; later ones only swap its image, so
                 // the control already in the row stays in place.
                 if (_statusPicture == null)
@@ -86,7 +87,9 @@ namespace IXVEVO.Diagnostic
                 }
                 else
                 {
+                    Image replaced = _statusPicture.Image;
                     _statusPicture.Image = icon;
+                    replaced.Dispose();
                 }
             }
         }
