@@ -150,7 +150,7 @@ namespace IXVEVO.Diagnostic
 			{
 				// The WMI value is only a fallback; the registry DCB wins whenever it is present.
 				int dteSpeed = _WMI_dteSpeed;
-				byte[] dcb = _modemKey.GetValue("DCB") as byte[];
+				byte[] dcb = _modemKey == null ? null : _modemKey.GetValue("DCB") as byte[];
 				if (dcb != null)
 				{
 					dteSpeed = BitConverter.ToInt32(dcb, DcbIndexOfBaudRate);
@@ -163,10 +163,10 @@ namespace IXVEVO.Diagnostic
 		{
 			get
 			{
-				// Reports 0 when the "Default" blob is missing, which reads the same as a timeout
-				// already cleared.
+				// Reports 0 when the modem's key or its "Default" blob is missing, which reads the
+				// same as a timeout already cleared.
 				int timeout = 0;
-				byte[] defaultContent = _modemKey.GetValue("Default") as byte[];
+				byte[] defaultContent = _modemKey == null ? null : _modemKey.GetValue("Default") as byte[];
 				if (defaultContent != null)
 				{
 					timeout = BitConverter.ToInt32(defaultContent, DefaultIndexOfInactivityTimeout);
@@ -187,8 +187,9 @@ namespace IXVEVO.Diagnostic
 		#region Public Software Control Methods
 		public void SetDteToMax()
 		{
-			// If the DCB blob is missing nothing is written, not even MaximumPortSpeed.
-			byte[] dcb = _modemKey.GetValue("DCB") as byte[];
+			// If the modem's key or its DCB blob is missing nothing is written, not even
+			// MaximumPortSpeed.
+			byte[] dcb = _modemKey == null ? null : _modemKey.GetValue("DCB") as byte[];
 			if (dcb != null)
 			{
 				byte[] dteSpeedBytes = BitConverter.GetBytes(DteSpeedMax);
@@ -202,7 +203,7 @@ namespace IXVEVO.Diagnostic
 
 		public void SetInactivityTimeOutToZero()
 		{
-			byte[] defaultContent = _modemKey.GetValue("Default") as byte[];
+			byte[] defaultContent = _modemKey == null ? null : _modemKey.GetValue("Default") as byte[];
 			if (defaultContent != null)
 			{
 				byte[] inactivityTimeout = BitConverter.GetBytes(0);
@@ -276,7 +277,7 @@ namespace IXVEVO.Diagnostic
 				string[] subKeyNames =
 					Registry.LocalMachine.OpenSubKey(MODEM_SUBKEY_NAME, RegistryKeyPermissionCheck.ReadWriteSubTree).GetSubKeyNames();
 
-				// If no subkey matches, _modemKey is left on the last subkey tried, not null.
+				// If no subkey matches, _modemKey is left null.
 				foreach (string subKeyName in subKeyNames)
 				{
 					string fullSubKey = MODEM_SUBKEY_NAME + @"\" + subKeyName;
@@ -286,6 +287,8 @@ namespace IXVEVO.Diagnostic
 					{
 						break;
 					}
+					_modemKey.Close();
+					_modemKey = null;
 				}
 
 				// Subscribed only for an open port, so ConnectResult is raised only for a working
