@@ -418,6 +418,8 @@ namespace IXVEVO.Diagnostic
 					break;
 				}
 			}
+			collection.Dispose();
+			searcher.Dispose();
 			return modem;
 		}
 		#endregion

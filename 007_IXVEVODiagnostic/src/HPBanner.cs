@@ -111,7 +111,8 @@ namespace IXVEVO.Diagnostic
                 scope.Options.Impersonation = ImpersonationLevel.Impersonate;
                 ObjectQuery query = new ObjectQuery("SELECT Model FROM Win32_ComputerSystem");
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
-                ManagementObjectCollection.ManagementObjectEnumerator mctor = searcher.Get().GetEnumerator();
+                ManagementObjectCollection collection = searcher.Get();
+                ManagementObjectCollection.ManagementObjectEnumerator mctor = collection.GetEnumerator();
                 if (mctor.MoveNext())
                 {
                     // Only the first result is read; a null Model throws here and lands in the
@@ -120,6 +121,9 @@ namespace IXVEVO.Diagnostic
                     // The match is case-insensitive because the model string was lowercased.
                     isSolvorix = model.Contains("presario");
                 }
+                mctor.Dispose();
+                collection.Dispose();
+                searcher.Dispose();
             }
             catch
             {

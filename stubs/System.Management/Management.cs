@@ -82,7 +82,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -101,7 +101,12 @@ namespace System.Management
             return GetEnumerator();
         }
 
-        public class ManagementObjectEnumerator : IEnumerator
+        /// <summary>Holds nothing to release here; WMI's releases the query's results.</summary>
+        public void Dispose()
+        {
+        }
+
+        public class ManagementObjectEnumerator : IEnumerator, IDisposable
         {
             private readonly List<ManagementObject> _objects;
             private int _index = -1;
@@ -130,10 +135,14 @@ namespace System.Management
             {
                 _index = -1;
             }
+
+            public void Dispose()
+            {
+            }
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly ObjectQuery _query;
 
@@ -145,6 +154,10 @@ namespace System.Management
         public ManagementObjectCollection Get()
         {
             return new ManagementObjectCollection(Wmi.Select(_query.QueryString));
+        }
+
+        public void Dispose()
+        {
         }
     }
 
