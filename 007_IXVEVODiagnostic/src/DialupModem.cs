@@ -274,8 +274,9 @@ namespace IXVEVO.Diagnostic
 			if (_port.IsOpen)
 			{
 				// get the key for the modem.
-				string[] subKeyNames =
-					Registry.LocalMachine.OpenSubKey(MODEM_SUBKEY_NAME, RegistryKeyPermissionCheck.ReadWriteSubTree).GetSubKeyNames();
+				string[] subKeyNames;
+				using (RegistryKey modemClassKey = Registry.LocalMachine.OpenSubKey(MODEM_SUBKEY_NAME, RegistryKeyPermissionCheck.ReadWriteSubTree))
+					subKeyNames = modemClassKey.GetSubKeyNames();
 
 				// If no subkey matches, _modemKey is left null.
 				foreach (string subKeyName in subKeyNames)
@@ -430,6 +431,10 @@ namespace IXVEVO.Diagnostic
 		{
 			_port.Close();
 			_port.Dispose();
+			if (_modemKey != null)
+				_modemKey.Close();
+			if (_currentLocationKey != null)
+				_currentLocationKey.Close();
 		}
 
 		#endregion

@@ -499,6 +499,7 @@ namespace IXVEVO.Diagnostic
                 "Control Panel\\International\\Geo");
 
             string idString = key.GetValue("Nation").ToString();
+            key.Close();
             int id = int.Parse(idString);
 
             string number = null;
