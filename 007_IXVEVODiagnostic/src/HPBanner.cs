@@ -71,6 +71,7 @@ namespace IXVEVO.Diagnostic
                                                     Color.FromArgb(189, 190, 191), Color.White,
                                                     LinearGradientMode.Horizontal);
             _graphics.FillRectangle(backgroundBrush, bgrect);
+            backgroundBrush.Dispose();
 
             // draw in the banner image
             Bitmap bitmap1 = new Bitmap(GetType(), "images.ba_modemcheck.png");
@@ -79,6 +80,8 @@ namespace IXVEVO.Diagnostic
             Bitmap hpImage = new Bitmap(bitmap1, new Size(468, Height));
             hpImage.MakeTransparent();
             _graphics.DrawImage(hpImage, new Point(ClientRectangle.Width - hpImage.Width, 0));
+            hpImage.Dispose();
+            bitmap1.Dispose();
 
             // draw in the logo
             Bitmap logoImage = new Bitmap(GetType(), _isSolvorix ? "images.logo_CPQ.png" : "images.logo_HP.png");
@@ -86,6 +89,8 @@ namespace IXVEVO.Diagnostic
             // = 80.
             Bitmap logoImage1 = new Bitmap(logoImage, new Size(80, Height));
             _graphics.DrawImage(logoImage1, new Point(0,0));
+            logoImage1.Dispose();
+            logoImage.Dispose();
 
             // draw the title
             int stringWidth = 5 * (int)_graphics.MeasureString(Text, Font).Width/4;
@@ -93,7 +98,8 @@ namespace IXVEVO.Diagnostic
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Near;
             stringFormat.LineAlignment = StringAlignment.Center;
-            _graphics.DrawString(Text, Font, new SolidBrush(Color.Black), stringRectangle, stringFormat);
+            _graphics.DrawString(Text, Font, Brushes.Black, stringRectangle, stringFormat);
+            stringFormat.Dispose();
         }
 
         protected bool GetIsSolvorix()
@@ -105,7 +111,8 @@ namespace IXVEVO.Diagnostic
                 scope.Options.Impersonation = ImpersonationLevel.Impersonate;
                 ObjectQuery query = new ObjectQuery("SELECT Model FROM Win32_ComputerSystem");
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
-                ManagementObjectCollection.ManagementObjectEnumerator mctor = searcher.Get().GetEnumerator();
+                ManagementObjectCollection collection = searcher.Get();
+                ManagementObjectCollection.ManagementObjectEnumerator mctor = collection.GetEnumerator();
                 if (mctor.MoveNext())
                 {
                     // Only the first result is read; a null Model throws here and lands in the
@@ -114,6 +121,9 @@ namespace IXVEVO.Diagnostic
                     // The match is case-insensitive because the model string was lowercased.
                     isSolvorix = model.Contains("presario");
                 }
+                mctor.Dispose();
+                collection.Dispose();
+                searcher.Dispose();
             }
             catch
             {

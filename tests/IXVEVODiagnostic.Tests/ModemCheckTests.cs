@@ -2,7 +2,9 @@
 // against the modem stand-in (stubs/modem) on a pseudo-terminal, and the WMI stand-in's modem query.
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using IXVEVO.Diagnostic;
@@ -170,6 +172,34 @@ public class ModemCheckTests : ScratchHost, IDisposable
         }
     }
 
+    [Fact]
+    public void SettingTheDteWhileTheCallRunsDialsOnce()
+    {
+        StartModem("connect");
+        // Call waiting not disabled yet.
+        using (var location = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Telephony\Locations\Location1"))
+            location.SetValue("Flags", 0, RegistryValueKind.DWord);
+        var form = new DiagnosticForm(new Engine(DialupModemDiagnosticMode.real));
+        try
+        {
+            form.Show();
+            Click(form, "Skip");
+            Click(form, "Set inactivity time to Zero");
+            Click(form, "Disable call waiting");
+            // The skipped DTE speed is set after all, while the call is counted down.
+            Click(form, "Set DTE to Maximum");
+            Assert.NotNull(Find(form, "Cancel test"));
+            Assert.True(Until(() => Find(form, "The test connection was successful") != null, 10));
+        }
+        finally
+        {
+            form.Close();
+        }
+        _modem.Kill();
+        _modem.WaitForExit();
+        Assert.Single(Regex.Matches(_modem.StandardOutput.ReadToEnd(), "-> ATD"));
+    }
+
     [Theory]
     [InlineData("connect", DialupModemConnectResult.Success)]
     [InlineData("nodialtone", DialupModemConnectResult.NoDialTone)]
@@ -217,6 +247,30 @@ public class ModemCheckTests : ScratchHost, IDisposable
         Registry.LocalMachine.DeleteSubKeyTree(ClassKey, false);
         Registry.LocalMachine.CreateSubKey(ClassKey).Close();
         Assert.Null(DialupModem.GetOneModem());
+    }
+
+    [Fact]
+    public void RepaintingTheBannerKeepsNoBitmaps()
+    {
+        var form = new DiagnosticForm(new Engine(DialupModemDiagnosticMode.testNoneFound));
+        try
+        {
+            form.Show();
+            // The banner, docked on top, is the window's last control.
+            Control banner = form.Controls[form.Controls.Count - 1];
+            Process process = Process.GetCurrentProcess();
+            long before = process.WorkingSet64;
+            using (var bitmap = new Bitmap(banner.Width, banner.Height))
+                for (int i = 0; i < 500; i++)
+                    banner.DrawToBitmap(bitmap, banner.ClientRectangle);
+            process.Refresh();
+            // The four bitmaps of 500 paints, kept, would hold some 200 MB.
+            Assert.InRange(process.WorkingSet64 - before, long.MinValue, 100L << 20);
+        }
+        finally
+        {
+            form.Close();
+        }
     }
 
     [Fact]
