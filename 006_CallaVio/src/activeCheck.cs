@@ -321,7 +321,7 @@ namespace CallaVio
         }
 
         /// <summary>
-        /// While the asset agent run is active, this waits 10 seconds and calls itself again. It
+        /// While the asset agent run is active, this waits 10 seconds and checks again. It
         /// launches the check once the previous run's timestamp plus expirationtime minutes has
         /// passed, or when either value is missing or empty. Errors, including those rethrown by
         /// launchActiveCheck, go to the event log.
@@ -330,9 +330,10 @@ namespace CallaVio
         {
             try
             {
+            checkAgain:
                 if(isSysInfoRunning()) {
                     Thread.Sleep(10000);
-                    runActiveCheck();
+                    goto checkAgain;
                 }
                 else {
                     CultureInfo curCulture = new CultureInfo("en-US");
@@ -361,9 +362,9 @@ namespace CallaVio
                             }
                             else
                             {
-                                //Still running, sleep and call this method again
+                                //Still running, sleep and check again
                                 Thread.Sleep(10000);
-                                runActiveCheck();
+                                goto checkAgain;
                             }
                         }
                         else
