@@ -339,12 +339,12 @@ namespace CallaVio
                     CultureInfo curCulture = new CultureInfo("en-US");
                     DateTime dDate = Convert.ToDateTime(DateTime.Now, curCulture);
                     string strDate = dDate.ToString("yyyyMMddHHmm");
-                    if (Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("timestamp") != null
-                        && Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("expirationtime") != null)
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
+                    object expirationTime = regSubKeys != null ? regSubKeys.GetValue("expirationtime") : null;
+                    object timeStamp = regSubKeys != null ? regSubKeys.GetValue("timestamp") : null;
+                    if (regSubKeys != null) regSubKeys.Close();
+                    if (timeStamp != null && expirationTime != null)
                     {
-                        object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("expirationtime");
-                        object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("timestamp");
-
                         if ((timeStamp.ToString().Length > 0) && (expirationTime.ToString().Length > 0))
                         {
                             string strDateTime = timeStamp.ToString();
