@@ -397,8 +397,9 @@ namespace CallaVio
             if (regSubKeys != null)
             {
                 string timestamp = (String)regSubKeys.GetValue("timestamp");
+                regSubKeys.Close();
 
-                if (timestamp.Length > 0)
+                if (timestamp != null && timestamp.Length > 0)
                 {
                     return AssetAgentSemaphor();
                 }
@@ -425,8 +426,10 @@ namespace CallaVio
                 DateTime dDate = Convert.ToDateTime(DateTime.Now, curCulture);
 
                 //Read from Assett Agent registry the Expiration & Date Time.
-                object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset").GetValue("expirationtime");
-                object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset").GetValue("timestamp");
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset");
+                object expirationTime = regSubKeys.GetValue("expirationtime");
+                object timeStamp = regSubKeys.GetValue("timestamp");
+                regSubKeys.Close();
 
                 //Parse the Date Time expected value "yyyyMMddHHmm" (201003181306)
                 string strDateTime = timeStamp.ToString();
