@@ -111,12 +111,12 @@ namespace CallaVio
 
         /// <summary>
         /// Writes back whatever AslLanguage currently reports. That is "en-US" when the key is
-        /// absent and null when Lang is unset.
+        /// absent (it is created) or Lang is unset.
         /// </summary>
         internal static void setAslLanguage()
         {
             csSettings HCSettings = new csSettings();
-            RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
+            RegistryKey regSubKeys = Registry.LocalMachine.CreateSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
             regSubKeys.SetValue("Lang", HCSettings.AslLanguage);
         }
 
@@ -449,8 +449,7 @@ namespace CallaVio
         }
 
         /// <summary>
-        /// The getter returns "en-US" only when the key is missing. An existing key without Lang
-        /// yields null.
+        /// The getter returns "en-US" when the key or its Lang value is missing.
         /// </summary>
         internal string AslLanguage
         {
@@ -458,13 +457,13 @@ namespace CallaVio
             {
                 RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
                 if (regSubKeys != null)
-                    return (String) regSubKeys.GetValue("Lang");
+                    return (String) regSubKeys.GetValue("Lang", "en-US");
                 else
                     return "en-US";
             }
             set
             {
-                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", true);
+                RegistryKey regSubKeys = Registry.LocalMachine.CreateSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
                 regSubKeys.SetValue("Lang", value);
             }
         }

@@ -73,6 +73,26 @@ public class CallaVioTests : ScratchHost
     }
 
     [Fact]
+    public void SetAslLanguageStoresEnglishWhenLangOrItsKeyIsMissing()
+    {
+        Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\HPActiveSupport\\BRARONIX", true).DeleteValue("Lang");
+        csSettings.setAslLanguage();
+        Assert.Equal("en-US", Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\HPActiveSupport\\BRARONIX").GetValue("Lang"));
+
+        // An installation in the 32-bit view without its BRARONIX key yet.
+        Registry.LocalMachine.CreateSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport").Close();
+        try
+        {
+            csSettings.setAslLanguage();
+            Assert.Equal("en-US", Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport\\BRARONIX").GetValue("Lang"));
+        }
+        finally
+        {
+            Registry.LocalMachine.DeleteSubKeyTree("Software\\Wow6432Node");
+        }
+    }
+
+    [Fact]
     public void ServiceInitStartsTheServiceOnceAndItAnswersAScanRequest()
     {
         // The service's own host: registry, data and lock file apart from this process's.
