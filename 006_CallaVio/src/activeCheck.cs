@@ -101,7 +101,7 @@ namespace CallaVio
                 // HealthStatus attribute.
                 strXml = "<?xml version='1.0'?>";
                 strXml = strXml + "<HC_ACheck AC_Server='" + HCSettings.getACServer + "' Generated='"
-                    + strDateTime + "'><issue>" + ex.Message + "</issue></HC_ACheck>";
+                    + strDateTime + "'><issue>" + SecurityElement.Escape(ex.Message) + "</issue></HC_ACheck>";
                 xdocFinal.LoadXml(strXml);
                 bLoadSuccess = true;
             }

@@ -304,7 +304,7 @@ namespace CallaVio
 
                 psi.Arguments = strArgs;
                 psi.FileName = "SCHTASKS";
-                System.Diagnostics.Process.Start(psi);
+                System.Diagnostics.Process.Start(psi)?.Dispose();
             }
             catch
             {
