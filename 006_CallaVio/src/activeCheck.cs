@@ -101,7 +101,7 @@ namespace CallaVio
                 // HealthStatus attribute.
                 strXml = "<?xml version='1.0'?>";
                 strXml = strXml + "<HC_ACheck AC_Server='" + HCSettings.getACServer + "' Generated='"
-                    + strDateTime + "'><issue>" + ex.Message + "</issue></HC_ACheck>";
+                    + strDateTime + "'><issue>" + SecurityElement.Escape(ex.Message) + "</issue></HC_ACheck>";
                 xdocFinal.LoadXml(strXml);
                 bLoadSuccess = true;
             }
@@ -321,7 +321,7 @@ namespace CallaVio
         }
 
         /// <summary>
-        /// While the asset agent run is active, this waits 10 seconds and calls itself again. It
+        /// While the asset agent run is active, this waits 10 seconds and checks again. It
         /// launches the check once the previous run's timestamp plus expirationtime minutes has
         /// passed, or when either value is missing or empty. Errors, including those rethrown by
         /// launchActiveCheck, go to the event log.
@@ -330,20 +330,21 @@ namespace CallaVio
         {
             try
             {
+            checkAgain:
                 if(isSysInfoRunning()) {
                     Thread.Sleep(10000);
-                    runActiveCheck();
+                    goto checkAgain;
                 }
                 else {
                     CultureInfo curCulture = new CultureInfo("en-US");
                     DateTime dDate = Convert.ToDateTime(DateTime.Now, curCulture);
                     string strDate = dDate.ToString("yyyyMMddHHmm");
-                    if (Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("timestamp") != null
-                        && Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("expirationtime") != null)
+                    RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
+                    object expirationTime = regSubKeys != null ? regSubKeys.GetValue("expirationtime") : null;
+                    object timeStamp = regSubKeys != null ? regSubKeys.GetValue("timestamp") : null;
+                    if (regSubKeys != null) regSubKeys.Close();
+                    if (timeStamp != null && expirationTime != null)
                     {
-                        object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("expirationtime");
-                        object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\ActiveCheck").GetValue("timestamp");
-
                         if ((timeStamp.ToString().Length > 0) && (expirationTime.ToString().Length > 0))
                         {
                             string strDateTime = timeStamp.ToString();
@@ -361,9 +362,9 @@ namespace CallaVio
                             }
                             else
                             {
-                                //Still running, sleep and call this method again
+                                //Still running, sleep and check again
                                 Thread.Sleep(10000);
-                                runActiveCheck();
+                                goto checkAgain;
                             }
                         }
                         else
@@ -396,8 +397,9 @@ namespace CallaVio
             if (regSubKeys != null)
             {
                 string timestamp = (String)regSubKeys.GetValue("timestamp");
+                regSubKeys.Close();
 
-                if (timestamp.Length > 0)
+                if (timestamp != null && timestamp.Length > 0)
                 {
                     return AssetAgentSemaphor();
                 }
@@ -424,8 +426,10 @@ namespace CallaVio
                 DateTime dDate = Convert.ToDateTime(DateTime.Now, curCulture);
 
                 //Read from Assett Agent registry the Expiration & Date Time.
-                object expirationTime = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset").GetValue("expirationtime");
-                object timeStamp = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset").GetValue("timestamp");
+                RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + HCSettings.set64BitPath() + "MellaDor\\CPSS\\HPAsset");
+                object expirationTime = regSubKeys.GetValue("expirationtime");
+                object timeStamp = regSubKeys.GetValue("timestamp");
+                regSubKeys.Close();
 
                 //Parse the Date Time expected value "yyyyMMddHHmm" (201003181306)
                 string strDateTime = timeStamp.ToString();
