@@ -38,8 +38,9 @@ namespace BralaNix {
 
 				dsCache.loadAcData();
 
-                // An empty filter returns every row, sorted by Category, as a DataRow array.
-                dgrReport.DataSource = dsCache.Tables["AC_Issues"].Select("", "Category");
+                // A view of every row, sorted by Category: bound to a DataRow array, the grid would get
+                // DataRow's own properties instead of the table's columns.
+                dgrReport.DataSource = new DataView(dsCache.Tables["AC_Issues"], "", "Category", DataViewRowState.CurrentRows);
             }
 			catch (Exception ex) {
 				MessageBox.Show(ex.Message);
@@ -50,7 +51,7 @@ namespace BralaNix {
             try {
                 dgrReport.DataSource = null;
                 dsCache.loadAcData();
-                dgrReport.DataSource = dsCache.Tables["AC_Issues"].Select("", "Category");
+                dgrReport.DataSource = new DataView(dsCache.Tables["AC_Issues"], "", "Category", DataViewRowState.CurrentRows);
             }
             catch { }
         }

@@ -166,6 +166,8 @@ public class BralaNixTests : ScratchHost
         using (frmReport report = Shown(new frmReport()))
         {
             DataGridView grid = field<DataGridView>(report, "dgrReport");
+            // The columns bind to the table's columns, as .NET's grid finds them (Mono also reads a typed row's properties).
+            Assert.Equal(new[] { "GUID", "Category", "Title" }, grid.BindingContext[grid.DataSource].GetItemProperties().Cast<System.ComponentModel.PropertyDescriptor>().Select(p => p.Name));
             Assert.Equal(new[] { "H1", "S1", "W1", "W2", "W3", "W4", "W5", "W6" }, column(grid, 3).OrderBy(g => g));
             Func<string, int> dot = guid => ((Bitmap)grid.Rows[Array.IndexOf(column(grid, 3), guid)].Cells[0].FormattedValue).GetPixel(2, 2).ToArgb();
             Assert.Equal(ResImages.status_red_sm.GetPixel(2, 2).ToArgb(), dot("S1"));
