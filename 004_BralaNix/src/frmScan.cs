@@ -1180,12 +1180,13 @@ namespace BralaNix
 
         private void bgServiceStart_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Environment.TickCount is milliseconds since boot, so this branch runs only in the
-            // first 90 seconds after startup. It waits until 90 seconds of uptime, checking every
-            // 3 seconds, and then starts the service only if it still is not running.
-            if (Environment.TickCount < 90000)
+            // Environment.TickCount is milliseconds since boot, read unsigned as it turns negative
+            // after 24.9 days, so this branch runs only in the first 90 seconds after startup. It
+            // waits until 90 seconds of uptime, checking every 3 seconds, and then starts the
+            // service only if it still is not running.
+            if ((uint)Environment.TickCount < 90000)
             {
-                while (Environment.TickCount < 90000)
+                while ((uint)Environment.TickCount < 90000)
                 {
                     Thread.Sleep(3000);
                 }

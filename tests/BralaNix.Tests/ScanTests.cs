@@ -131,6 +131,25 @@ public class ScanTests : ScratchHost, IDisposable
     }
 
     [Fact]
+    public void FirstRunStartsTheServiceAndScansOnAMachineUp25Days()
+    {
+        // Past 24.9 days of uptime the millisecond tick counter is negative: a time namespace sets the program's uptime.
+        Findings(G1 + " Detected Alert\n");
+        int offset = 25 * 86400 - int.Parse(File.ReadAllText("/proc/uptime").Split('.')[0]);
+        using (Process program = Process.Start(new ProcessStartInfo("unshare", "-Ur --kill-child --time --monotonic " + offset + " --boottime " + offset + " mono BralaNix.exe") { UseShellExecute = false }))
+        {
+            try
+            {
+                Until(() => File.Exists(Path.Combine(Logs, "HealthCheckAC.xml")), 60);
+            }
+            finally
+            {
+                program.Kill();
+            }
+        }
+    }
+
+    [Fact]
     public void StopScanEndsTheCheckAndClosesTheScan()
     {
         Findings("delay 60\n" + G3 + " Detected\n");
