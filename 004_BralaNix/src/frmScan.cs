@@ -1013,7 +1013,8 @@ namespace BralaNix
 
         /// <summary>
         /// This is called from bgSetText's worker, but the timer keeps firing on pool threads after
-        /// that worker returns. It is stopped only in cancelAll or the load error path.
+        /// that worker returns. It is stopped in cancelAll, and disposed when the scan ends or in
+        /// the load error path.
         /// </summary>
         private void displayCheckPoints()
         {
@@ -1080,12 +1081,18 @@ namespace BralaNix
             }
             catch (Exception e1)
             {
-                checkPointTimer.Stop();
-                procHc.CancelAsync();
+                // An error before doScan comes before the timer exists and procHc runs.
+                if (checkPointTimer != null)
+                    checkPointTimer.Stop();
+                if (procHc.IsBusy)
+                    procHc.CancelAsync();
 
                 // Stop the elapsed time timer, and dispose the timer to free memory.
-                checkPointTimer.Stop();
-                checkPointTimer.Dispose();
+                if (checkPointTimer != null)
+                {
+                    checkPointTimer.Stop();
+                    checkPointTimer.Dispose();
+                }
                
             }
         }
@@ -1290,6 +1297,10 @@ namespace BralaNix
             // This is set before either branch calls Close(), so that frmScan_FormClosing lets the
             // form actually close.
             bCloseForm = true;
+
+            // The elapsed time timer ends with the scan, however it ended.
+            if (checkPointTimer != null)
+                checkPointTimer.Dispose();
 
             // On the cancelled path every step swallows errors, so the form still closes even if
             // the welcome form is missing.

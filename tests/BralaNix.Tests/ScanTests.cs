@@ -112,7 +112,12 @@ public class ScanTests : ScratchHost, IDisposable
             // No results yet: the window opens the scan by itself, which starts the service.
             welcome.Show();
             Until(() => open("frmScan") != null, 10);
+            Form scan = open("frmScan");
             Until(() => open("frmScan") == null && welcome.Visible, 90);
+            // The elapsed time stops counting once the scan is over.
+            int elapsed = field<int>(scan, "iInterval");
+            Thread.Sleep(2500);
+            Assert.Equal(elapsed, field<int>(scan, "iInterval"));
 
             Assert.True(api.isASLServiceStarted());
             Assert.Equal("Status:  Poor", field<Label>(welcome, "lblOverall").Text);
