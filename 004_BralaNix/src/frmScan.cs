@@ -1130,11 +1130,15 @@ namespace BralaNix
 
         /// <summary>
         /// This runs on the UI thread because the worker was started from it. That lets
-        /// doScanAction touch controls and show a dialog.
+        /// doScanAction touch controls and show a dialog. A scan stopped while the service started
+        /// is not begun.
         /// </summary>
         private void bgServiceStart_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            doScanAction();
+            if (e.Cancelled)
+                scanCompleted(true);
+            else
+                doScanAction();
         }
 
         private void doScanAction()
@@ -1202,6 +1206,7 @@ namespace BralaNix
             }
             else
                 HCSettings.startASLService();
+            e.Cancel = bgServiceStart.CancellationPending;
             
         }
 
@@ -1281,14 +1286,20 @@ namespace BralaNix
             {
                 hcApi = new ActiveSupportLibrary();
                 hcApi.runHealthCheckScan((string)e.Argument);
+                // Stop Scan ends the scan through the library; CancelAsync only marks it stopped.
+                e.Cancel = procHc.CancellationPending;
             }
             catch
             {
+                // The worker hands the error to procHc_ActiveCheckCompleted as e.Error.
+                throw;
             }
         }
 
         private void procHc_ActiveCheckCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message);
             scanCompleted(e.Cancelled);
         }
 
