@@ -209,11 +209,13 @@ namespace BralaNix
             ImageRect.Width -= 400;
             LinearGradientBrush linearBrush = new LinearGradientBrush(ImageRect, Color.FromArgb(189, 190, 191), Color.White, LinearGradientMode.Horizontal);
             gr.FillRectangle(linearBrush, ImageRect);
+            linearBrush.Dispose();
             // re-size the image to match the height of the control
             Bitmap bleedLogo;
             bleedLogo = new Bitmap(ResImages.hc_header_bleed, new Size(468, this.Height));  
             bleedLogo.MakeTransparent();
             gr.DrawImage(bleedLogo, new Point(this.ClientRectangle.Width - bleedLogo.Width, 0));
+            bleedLogo.Dispose();
 
             
 
@@ -227,13 +229,19 @@ namespace BralaNix
             logoWidth = 80; 
             Bitmap bleed = new Bitmap(logo, new Size(logoWidth, this.Height));
             gr.DrawImage(bleed, new Point(0, 0));
+            bleed.Dispose();
 
             // Adding descriptive text to banner
-            Rectangle rect = new Rectangle(logoWidth, 0, (int)gr.MeasureString(BralaNix.Properties.Resources.strFormText, new Font("Arial", 20)).Width + 5, this.Height);
+            Font font = new Font("Arial", 20);
+            Rectangle rect = new Rectangle(logoWidth, 0, (int)gr.MeasureString(BralaNix.Properties.Resources.strFormText, font).Width + 5, this.Height);
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
             format.LineAlignment = StringAlignment.Center;
-            gr.DrawString(BralaNix.Properties.Resources.strFormText, new Font("Arial", 20), new SolidBrush(Color.DarkBlue), rect, format);
+            SolidBrush brush = new SolidBrush(Color.DarkBlue);
+            gr.DrawString(BralaNix.Properties.Resources.strFormText, font, brush, rect, format);
+            font.Dispose();
+            brush.Dispose();
+            format.Dispose();
         }
 
         protected override void OnResize(EventArgs eventargs)

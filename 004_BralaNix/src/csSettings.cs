@@ -192,6 +192,7 @@ namespace BralaNix
 			// catch.
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string AslLanguage
@@ -384,6 +385,7 @@ namespace BralaNix
 				{
 					RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS");
 					object value = key.GetValue("ServerName");
+					key.Close();
 					string sReturn = (string)value;
 					return sReturn;
 				}
@@ -397,6 +399,7 @@ namespace BralaNix
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport");
 			object value = key.GetValue("Version");
+			key.Close();
 			return (string)value;
 		}
 		internal string getAppPath()
@@ -454,6 +457,7 @@ namespace BralaNix
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string getActiveCheckPath()
@@ -467,30 +471,35 @@ namespace BralaNix
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\HPAsset");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string getGuidPath()
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value + "resources\\guid\\";
 		}
 		internal string getSystemInfoAppPath()
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string getBatteryCheckAppPath()
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPBC");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string getModemCheckAppPath()
 		{
 			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPMC");
 			object value = key.GetValue("Path");
+			key.Close();
 			return (string)value;
 		}
 		internal string getUserLocation()
@@ -499,6 +508,7 @@ namespace BralaNix
 			{
 				RegistryKey key = Registry.CurrentUser.OpenSubKey("Control Panel\\International\\Geo");
 				object value = key.GetValue("Nation");
+				key.Close();
 				return (string)value;
 			}
 			catch (Exception)
@@ -585,7 +595,7 @@ namespace BralaNix
 				string strReturn = "";
 				// The Wow6432Node prefix is used only when the product key exists under it. Every
 				// other registry read builds its key from this result.
-				bool check = Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport") != null;
+				bool check = keyExists("Software\\Wow6432Node\\MellaDor\\HPActiveSupport");
 				if (check)
 				{
 					strReturn = "Wow6432Node\\";

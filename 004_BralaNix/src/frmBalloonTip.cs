@@ -100,6 +100,10 @@ namespace BralaNix
 			if (disposing && components != null)
 			{
 				components.Dispose();
+			}
+			// The tray icon is not in components, which is never created.
+			if (disposing && hcTrayIcon != null)
+			{
 				hcTrayIcon.Dispose();
 			}
 			base.Dispose(disposing);

@@ -53,7 +53,9 @@ namespace BralaNix {
                 dsCache.loadAcData();
                 dgrReport.DataSource = new DataView(dsCache.Tables["AC_Issues"], "", "Category", DataViewRowState.CurrentRows);
             }
-            catch { }
+            catch (Exception ex) {
+                MessageBox.Show(ex.Message);
+            }
         }
         internal void getPreviousResults() {
             this.ucHCScans1.getPreviousResults();
@@ -154,7 +156,10 @@ namespace BralaNix {
         private void frmReport_Resize(object sender, EventArgs e) {
 			// Heights are adjusted only at about 96 DPI. Other DPI settings keep the designer
 			// layout.
-			if (this.CreateGraphics().DpiX < 97) {
+			Graphics graphics = this.CreateGraphics();
+			float dpiX = graphics.DpiX;
+			graphics.Dispose();
+			if (dpiX < 97) {
 				if (this.WindowState == FormWindowState.Maximized) {
 					if (HCSettings.ResolutionSettings() == csSettings.HCResolution.Standard) {
 						grpScan.Height = 500;
@@ -193,7 +198,9 @@ namespace BralaNix {
                     myHelpPane = null;
 				}
 			}
-			catch { }
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
+			}
 		}
 
 		private void dgrReport_CellContentClick(object sender, DataGridViewCellEventArgs e) {
@@ -247,7 +254,9 @@ namespace BralaNix {
                
 			
 			}
-			catch { }
+			catch (Exception ex) {
+				MessageBox.Show(ex.Message);
+			}
         }
 
        

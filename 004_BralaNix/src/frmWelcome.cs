@@ -1072,7 +1072,10 @@ namespace BralaNix
             // Applies only at 96 DPI or below; above that the heights are left to the layout.
             // Maximized, the grids get 300 px at Normal resolution and 200 at High, and stay
             // unchanged for any other setting. Not maximized, they get 150.
-            if (this.CreateGraphics().DpiX < 97)
+            Graphics graphics = this.CreateGraphics();
+            float dpiX = graphics.DpiX;
+            graphics.Dispose();
+            if (dpiX < 97)
                 {
 
 
