@@ -1013,7 +1013,8 @@ namespace BralaNix
 
         /// <summary>
         /// This is called from bgSetText's worker, but the timer keeps firing on pool threads after
-        /// that worker returns. It is stopped only in cancelAll or the load error path.
+        /// that worker returns. It is stopped in cancelAll, and disposed when the scan ends or in
+        /// the load error path.
         /// </summary>
         private void displayCheckPoints()
         {
@@ -1080,12 +1081,18 @@ namespace BralaNix
             }
             catch (Exception e1)
             {
-                checkPointTimer.Stop();
-                procHc.CancelAsync();
+                // An error before doScan comes before the timer exists and procHc runs.
+                if (checkPointTimer != null)
+                    checkPointTimer.Stop();
+                if (procHc.IsBusy)
+                    procHc.CancelAsync();
 
                 // Stop the elapsed time timer, and dispose the timer to free memory.
-                checkPointTimer.Stop();
-                checkPointTimer.Dispose();
+                if (checkPointTimer != null)
+                {
+                    checkPointTimer.Stop();
+                    checkPointTimer.Dispose();
+                }
                
             }
         }
@@ -1123,11 +1130,15 @@ namespace BralaNix
 
         /// <summary>
         /// This runs on the UI thread because the worker was started from it. That lets
-        /// doScanAction touch controls and show a dialog.
+        /// doScanAction touch controls and show a dialog. A scan stopped while the service started
+        /// is not begun.
         /// </summary>
         private void bgServiceStart_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            doScanAction();
+            if (e.Cancelled)
+                scanCompleted(true);
+            else
+                doScanAction();
         }
 
         private void doScanAction()
@@ -1180,12 +1191,13 @@ namespace BralaNix
 
         private void bgServiceStart_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Environment.TickCount is milliseconds since boot, so this branch runs only in the
-            // first 90 seconds after startup. It waits until 90 seconds of uptime, checking every
-            // 3 seconds, and then starts the service only if it still is not running.
-            if (Environment.TickCount < 90000)
+            // Environment.TickCount is milliseconds since boot, read unsigned as it turns negative
+            // after 24.9 days, so this branch runs only in the first 90 seconds after startup. It
+            // waits until 90 seconds of uptime, checking every 3 seconds, and then starts the
+            // service only if it still is not running.
+            if ((uint)Environment.TickCount < 90000)
             {
-                while (Environment.TickCount < 90000)
+                while ((uint)Environment.TickCount < 90000)
                 {
                     Thread.Sleep(3000);
                 }
@@ -1194,6 +1206,7 @@ namespace BralaNix
             }
             else
                 HCSettings.startASLService();
+            e.Cancel = bgServiceStart.CancellationPending;
             
         }
 
@@ -1273,14 +1286,20 @@ namespace BralaNix
             {
                 hcApi = new ActiveSupportLibrary();
                 hcApi.runHealthCheckScan((string)e.Argument);
+                // Stop Scan ends the scan through the library; CancelAsync only marks it stopped.
+                e.Cancel = procHc.CancellationPending;
             }
             catch
             {
+                // The worker hands the error to procHc_ActiveCheckCompleted as e.Error.
+                throw;
             }
         }
 
         private void procHc_ActiveCheckCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message);
             scanCompleted(e.Cancelled);
         }
 
@@ -1289,6 +1308,10 @@ namespace BralaNix
             // This is set before either branch calls Close(), so that frmScan_FormClosing lets the
             // form actually close.
             bCloseForm = true;
+
+            // The elapsed time timer ends with the scan, however it ended.
+            if (checkPointTimer != null)
+                checkPointTimer.Dispose();
 
             // On the cancelled path every step swallows errors, so the form still closes even if
             // the welcome form is missing.

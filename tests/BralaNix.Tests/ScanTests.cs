@@ -112,7 +112,12 @@ public class ScanTests : ScratchHost, IDisposable
             // No results yet: the window opens the scan by itself, which starts the service.
             welcome.Show();
             Until(() => open("frmScan") != null, 10);
+            Form scan = open("frmScan");
             Until(() => open("frmScan") == null && welcome.Visible, 90);
+            // The elapsed time stops counting once the scan is over.
+            int elapsed = field<int>(scan, "iInterval");
+            Thread.Sleep(2500);
+            Assert.Equal(elapsed, field<int>(scan, "iInterval"));
 
             Assert.True(api.isASLServiceStarted());
             Assert.Equal("Status:  Poor", field<Label>(welcome, "lblOverall").Text);
@@ -127,6 +132,25 @@ public class ScanTests : ScratchHost, IDisposable
             Label lastRun = field<Label>(field<ucHCScans>(welcome, "ucHCScans1"), "lblScanDate");
             Assert.NotEqual(BralaNix.Properties.Resources.strNoScan, lastRun.Text);
             Assert.Equal(reg("HPActiveSupport\\BRARONIX", "LastRun"), lastRun.Text);
+        }
+    }
+
+    [Fact]
+    public void FirstRunStartsTheServiceAndScansOnAMachineUp25Days()
+    {
+        // Past 24.9 days of uptime the millisecond tick counter is negative: a time namespace sets the program's uptime.
+        Findings(G1 + " Detected Alert\n");
+        int offset = 25 * 86400 - int.Parse(File.ReadAllText("/proc/uptime").Split('.')[0]);
+        using (Process program = Process.Start(new ProcessStartInfo("unshare", "-Ur --kill-child --time --monotonic " + offset + " --boottime " + offset + " mono BralaNix.exe") { UseShellExecute = false }))
+        {
+            try
+            {
+                Until(() => File.Exists(Path.Combine(Logs, "HealthCheckAC.xml")), 60);
+            }
+            finally
+            {
+                program.Kill();
+            }
         }
     }
 
