@@ -42,6 +42,8 @@ public class ScanTests : ScratchHost, IDisposable
     {
         if (api.isASLServiceStarted())
             Process.GetProcessById(int.Parse(File.ReadAllText(Path.Combine(Path.GetTempPath(), "HP Health Check Service.lock")))).Kill();
+        // Killed, it counts as started until init reaps it, which here can take seconds.
+        Until(() => !api.isASLServiceStarted(), 60);
     }
 
     static string reg(string key, string name)
