@@ -524,17 +524,16 @@ namespace BralaNix
 			try
 			{
 				sReturn = "0409";
-				ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("Select * from Win32_OperatingSystem");
-				ManagementObjectCollection moCollection = managementObjectSearcher.Get();
+				using (ManagementObjectSearcher managementObjectSearcher = new ManagementObjectSearcher("Select * from Win32_OperatingSystem"))
+				using (ManagementObjectCollection moCollection = managementObjectSearcher.Get())
 				foreach (ManagementObject mo in moCollection)
 				{
 					if (mo["Locale"] != null)
 					{
 						sReturn = mo["Locale"].ToString();
 					}
+					mo.Dispose();
 				}
-				moCollection.Dispose();
-				managementObjectSearcher.Dispose();
 				return sReturn;
 			}
 			catch (Exception)
