@@ -190,9 +190,7 @@ namespace BralaNix
 		{
 			// This throws NullReferenceException when the key is absent, because the method has no
 			// catch.
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI", "Path");
 			return (string)value;
 		}
 		internal string AslLanguage
@@ -201,9 +199,7 @@ namespace BralaNix
 			{
 				try
 				{
-					RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
-					object value = key.GetValue("Lang");
-					key.Close();
+					object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Lang");
 					string sReturn = (string)value;
 					string result;
 					// Only an empty string falls back to the UI culture. A missing value is null,
@@ -383,9 +379,7 @@ namespace BralaNix
 			{
 				try
 				{
-					RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS");
-					object value = key.GetValue("ServerName");
-					key.Close();
+					object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS", "ServerName");
 					string sReturn = (string)value;
 					return sReturn;
 				}
@@ -397,16 +391,12 @@ namespace BralaNix
 		}
 		internal string getAppVersion()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport");
-			object value = key.GetValue("Version");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport", "Version");
 			return (string)value;
 		}
 		internal string getAppPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Path");
 			return (string)value;
 		}
 		internal bool acLogExists()
@@ -455,51 +445,37 @@ namespace BralaNix
 		}
 		internal string getLogPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS", "Path");
 			return (string)value;
 		}
 		internal string getActiveCheckPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Path");
 			return (string)value;
 		}
 		internal string getAssetAgentPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\HPAsset");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\HPAsset", "Path");
 			return (string)value;
 		}
 		internal string getGuidPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Path");
 			return (string)value + "resources\\guid\\";
 		}
 		internal string getSystemInfoAppPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI", "Path");
 			return (string)value;
 		}
 		internal string getBatteryCheckAppPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPBC");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPBC", "Path");
 			return (string)value;
 		}
 		internal string getModemCheckAppPath()
 		{
-			RegistryKey key = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPMC");
-			object value = key.GetValue("Path");
-			key.Close();
+			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPMC", "Path");
 			return (string)value;
 		}
 		internal string getUserLocation()
