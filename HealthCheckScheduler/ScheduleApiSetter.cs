@@ -14,7 +14,7 @@ namespace HealthCheckScheduler
             //Set HealthCheck Scheduling Frequency Day Of Week (Random Day)
             try
             {
-                string strArandNumber = DayOfWeek.Sunday.ToString();
+                string strDay = DayOfWeek.Sunday.ToString();
                 Random RandomClass = new Random();
                 // The upper bound of Next is exclusive, so this yields 1 to 7, one value for each
                 // case below. Every value is matched, so the Sunday default is only kept if the
@@ -24,35 +24,35 @@ namespace HealthCheckScheduler
                 switch (intRandomNumber)
                 {
                     case 1:
-                        strArandNumber = DayOfWeek.Sunday.ToString();
+                        strDay = DayOfWeek.Sunday.ToString();
                         break;
 
                     case 2:
-                        strArandNumber = DayOfWeek.Monday.ToString();
+                        strDay = DayOfWeek.Monday.ToString();
                         break;
 
                     case 3:
-                        strArandNumber = DayOfWeek.Tuesday.ToString();
+                        strDay = DayOfWeek.Tuesday.ToString();
                         break;
 
                     case 4:
-                        strArandNumber = DayOfWeek.Wednesday.ToString();
+                        strDay = DayOfWeek.Wednesday.ToString();
                         break;
 
                     case 5:
-                        strArandNumber = DayOfWeek.Thursday.ToString();
+                        strDay = DayOfWeek.Thursday.ToString();
                         break;
 
                     case 6:
-                        strArandNumber = DayOfWeek.Friday.ToString();
+                        strDay = DayOfWeek.Friday.ToString();
                         break;
 
                     case 7:
-                        strArandNumber = DayOfWeek.Saturday.ToString();
+                        strDay = DayOfWeek.Saturday.ToString();
                         break;
                 }
                 
-                api.setHCFrequency(strArandNumber);
+                api.setHCFrequency(strDay);
             }
             catch
             {
@@ -67,7 +67,7 @@ namespace HealthCheckScheduler
             //Set HealthCheck Scheduling Time (Random Hour)
             try
             {
-                string strArandNumber = "11:00 AM";
+                string strTime = "11:00 AM";
                 // Each call creates a new Random, which on .NET Framework is seeded from the
                 // clock, so calls made close together can produce the same number.
                 Random RandomClass = new Random();
@@ -78,59 +78,59 @@ namespace HealthCheckScheduler
                 switch (intRandomNumber)
                 {
                     case 9:
-                        strArandNumber = "8:00 AM";
+                        strTime = "8:00 AM";
                         break;
 
                     case 10:
-                        strArandNumber = "9:00 AM";
+                        strTime = "9:00 AM";
                         break;
 
                     case 11:
-                        strArandNumber = "10:00 AM";
+                        strTime = "10:00 AM";
                         break;
 
                     case 12:
-                        strArandNumber = "11:00 AM";
+                        strTime = "11:00 AM";
                         break;
 
                     case 13:
-                        strArandNumber = "12:00 PM";
+                        strTime = "12:00 PM";
                         break;
 
                     case 14:
-                        strArandNumber = "1:00 PM";
+                        strTime = "1:00 PM";
                         break;
 
                     case 15:
-                        strArandNumber = "2:00 PM";
+                        strTime = "2:00 PM";
                         break;
 
                     case 16:
-                        strArandNumber = "3:00 PM";
+                        strTime = "3:00 PM";
                         break;
 
                     case 17:
-                        strArandNumber = "4:00 PM";
+                        strTime = "4:00 PM";
                         break;
 
                     case 18:
-                        strArandNumber = "5:00 PM";
+                        strTime = "5:00 PM";
                         break;
 
                     case 19:
-                        strArandNumber = "6:00 PM";
+                        strTime = "6:00 PM";
                         break;
 
                     case 20:
-                        strArandNumber = "7:00 PM";
+                        strTime = "7:00 PM";
                         break;
 
                     case 21:
-                        strArandNumber = "8:00 PM";
+                        strTime = "8:00 PM";
                         break;
 
                 }
-                api.setHCTime(strArandNumber);
+                api.setHCTime(strTime);
             }
             catch
             {
