@@ -84,9 +84,9 @@ namespace HealthCheckScheduler
         /// </summary>
         internal string getSystemInfoAppPath()
         {
-            Microsoft.Win32.RegistryKey hweScanv2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport");
-            object pathEntry = hweScanv2.GetValue("HPSI");
-            hweScanv2.Close();
+            Microsoft.Win32.RegistryKey aslKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport");
+            object pathEntry = aslKey.GetValue("HPSI");
+            aslKey.Close();
             return (string)pathEntry;
         }
 
@@ -101,17 +101,17 @@ namespace HealthCheckScheduler
 
         internal string getAppVersion()
         {
-            Microsoft.Win32.RegistryKey AppVersion = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport");
-            object AppVersionEntry = AppVersion.GetValue("Version");
-            AppVersion.Close();
+            Microsoft.Win32.RegistryKey aslKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport");
+            object AppVersionEntry = aslKey.GetValue("Version");
+            aslKey.Close();
             return (string)AppVersionEntry;
         }
 
         internal string getAppPath()
         {
-            Microsoft.Win32.RegistryKey HPHSList = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC");
-            object pathEntry = HPHSList.GetValue("Path");
-            HPHSList.Close();
+            Microsoft.Win32.RegistryKey hcKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC");
+            object pathEntry = hcKey.GetValue("Path");
+            hcKey.Close();
             return (string)pathEntry;
         }
 
@@ -237,16 +237,16 @@ namespace HealthCheckScheduler
                 using (Microsoft.Win32.RegistryKey hcKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPHC"))
                 if (hcKey != null)
                 {
-                    string strPhp = (string)hcKey.GetValue("LastRun");
+                    string lastRun = (string)hcKey.GetValue("LastRun");
                     // This normalizes null and empty values to "", so callers need only test for
                     // an empty string.
-                    if (strPhp == null || strPhp.Length < 1)
+                    if (lastRun == null || lastRun.Length < 1)
                     {
                         return "";
                     }
                     else
                     {
-                        return strPhp;
+                        return lastRun;
                     }
                 }
                 else { return ""; }
