@@ -124,7 +124,6 @@ namespace HealthCheckScheduler
         {
             try
             {
-                Thread currThread = System.Threading.Thread.CurrentThread;
                 System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentUICulture;
                 // Lowercasing makes the exact-match checks below compare against lowercase forms,
                 // such as "pt-br" and "zh-hk". The returned tags keep normal casing.
