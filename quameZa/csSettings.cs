@@ -115,17 +115,17 @@ namespace quameZa
         internal string getAppVersion()
         {
             RegistryKey aslKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport");
-            object objX = aslKey.GetValue("Version");
+            object version = aslKey.GetValue("Version");
             aslKey.Close();
-            return (string)objX;
+            return (string)version;
         }
 
         internal string getSystemInfoPath()
         {
-            RegistryKey hcKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport\HPSI");
-            object objX = hcKey.GetValue("Path");
-            hcKey.Close();
-            return (string)objX;
+            RegistryKey siKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport\HPSI");
+            object path = siKey.GetValue("Path");
+            siKey.Close();
+            return (string)path;
         }
 
         /// <summary>
@@ -192,9 +192,9 @@ namespace quameZa
 
         internal string getLogPath () 
         {
-            RegistryKey geLog = Registry.LocalMachine.OpenSubKey(@"Software\"+set64BitPath()+@"MellaDor\HPActiveSupport\LOGS");
-            object log =geLog.GetValue("Path");
-            geLog.Close();
+            RegistryKey logKey = Registry.LocalMachine.OpenSubKey(@"Software\"+set64BitPath()+@"MellaDor\HPActiveSupport\LOGS");
+            object log =logKey.GetValue("Path");
+            logKey.Close();
             return (string)log;
         }
 
@@ -202,9 +202,9 @@ namespace quameZa
         {
 
             RegistryKey hcKey = Registry.LocalMachine.OpenSubKey(@"Software\" + set64BitPath() + @"MellaDor\HPActiveSupport\HPHC");
-            object objX = hcKey.GetValue("Path");
+            object path = hcKey.GetValue("Path");
             hcKey.Close();
-            return (string)objX;
+            return (string)path;
 
 
         }
