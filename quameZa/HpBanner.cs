@@ -30,9 +30,9 @@ namespace quameZa
 			// graphic covers it with an 8-pixel overlap; a panel of 400 or less has no gradient.
 			gradientRect.Width -= 400;
 			if (gradientRect.Width > 0)
-				using (LinearGradientBrush Brush=new LinearGradientBrush(gradientRect, Color.FromArgb(189, 190, 191), Color.White, 
+				using (LinearGradientBrush gradientBrush=new LinearGradientBrush(gradientRect, Color.FromArgb(189, 190, 191), Color.White, 
 					LinearGradientMode.Horizontal))
-					graph.FillRectangle(Brush, gradientRect);
+					graph.FillRectangle(gradientBrush, gradientRect);
 			// Rescaled and reallocated on every paint, so the drawing cost grows with how often
 			// the panel repaints.
 			Bitmap rightGraphic = new Bitmap(imgResources.bc_header_bleed, new Size(408, Height));
