@@ -33,25 +33,25 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIDisplay") as XmlDataProvider;
+                XmlDataProvider siDisplayProvider = this.FindResource("Page_SIDisplay") as XmlDataProvider;
                 // Page_SIMaster gets the same label document as the page provider, keeping shared
                 // labels in the same language.
-                XmlDataProvider y = this.FindResource("Page_SIMaster") as XmlDataProvider;
-                x.Document = systemInfoItems;
-                y.Document = systemInfoItems;
+                XmlDataProvider siMasterProvider = this.FindResource("Page_SIMaster") as XmlDataProvider;
+                siDisplayProvider.Document = systemInfoItems;
+                siMasterProvider.Document = systemInfoItems;
 
 
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("HP_DesktopMonitor") as XmlDataProvider;
-                XmlDataProvider dp1 = this.FindResource("Win32_DesktopMonitor") as XmlDataProvider;
-                XmlDataProvider dp2 = this.FindResource("Win32_VideoConfiguration") as XmlDataProvider;
+                XmlDataProvider hpDesktopMonitorProvider = this.FindResource("HP_DesktopMonitor") as XmlDataProvider;
+                XmlDataProvider win32DesktopMonitorProvider = this.FindResource("Win32_DesktopMonitor") as XmlDataProvider;
+                XmlDataProvider win32VideoConfigurationProvider = this.FindResource("Win32_VideoConfiguration") as XmlDataProvider;
                 // The three monitor and video providers share the one loaded inventory document.
-                dp0.Document = doc;
-                dp1.Document = doc;
-                dp2.Document = doc;
+                hpDesktopMonitorProvider.Document = doc;
+                win32DesktopMonitorProvider.Document = doc;
+                win32VideoConfigurationProvider.Document = doc;
             } catch { }
         }
 

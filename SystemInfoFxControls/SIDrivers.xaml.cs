@@ -42,12 +42,12 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIDrivers") as XmlDataProvider;
-                XmlDataProvider y = this.FindResource("Page_SIInstalledPrograms") as XmlDataProvider;
-                XmlDataProvider z = this.FindResource("Page_SIMaster") as XmlDataProvider;
-                x.Document = systemInfoItems;
-				y.Document = systemInfoItems;
-				z.Document = systemInfoItems;
+                XmlDataProvider siDriversProvider = this.FindResource("Page_SIDrivers") as XmlDataProvider;
+                XmlDataProvider siInstalledProgramsProvider = this.FindResource("Page_SIInstalledPrograms") as XmlDataProvider;
+                XmlDataProvider siMasterProvider = this.FindResource("Page_SIMaster") as XmlDataProvider;
+                siDriversProvider.Document = systemInfoItems;
+				siInstalledProgramsProvider.Document = systemInfoItems;
+				siMasterProvider.Document = systemInfoItems;
 
 
 
@@ -56,9 +56,9 @@ namespace SystemInfoFxControls {
                 // the label providers set above only if they came first.
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("HP_SystemDriver") as XmlDataProvider;
+                XmlDataProvider hpSystemDriverProvider = this.FindResource("HP_SystemDriver") as XmlDataProvider;
 
-                dp0.Document = doc;
+                hpSystemDriverProvider.Document = doc;
             } catch { }
         }
 

@@ -35,24 +35,24 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIHardDrives") as XmlDataProvider;
-                XmlDataProvider y = this.FindResource("Page_SIMaster") as XmlDataProvider;
-                x.Document = systemInfoItems;
-                y.Document = systemInfoItems;
+                XmlDataProvider siHardDrivesProvider = this.FindResource("Page_SIHardDrives") as XmlDataProvider;
+                XmlDataProvider siMasterProvider = this.FindResource("Page_SIMaster") as XmlDataProvider;
+                siHardDrivesProvider.Document = systemInfoItems;
+                siMasterProvider.Document = systemInfoItems;
 
                 XmlDocument doc = new XmlDocument();
                 // The path is relative, so the file is looked up in the process's current working
                 // directory.
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("Win32_DiskDrive") as XmlDataProvider;
-                XmlDataProvider dp1 = this.FindResource("HP_DiskDrive") as XmlDataProvider;
-                XmlDataProvider dp2 = this.FindResource("Win32_LogicalDisk") as XmlDataProvider;
+                XmlDataProvider win32DiskDriveProvider = this.FindResource("Win32_DiskDrive") as XmlDataProvider;
+                XmlDataProvider hpDiskDriveProvider = this.FindResource("HP_DiskDrive") as XmlDataProvider;
+                XmlDataProvider win32LogicalDiskProvider = this.FindResource("Win32_LogicalDisk") as XmlDataProvider;
                 // All three providers share one document instance, so each binds its own part of
                 // the same inventory file.
-                dp0.Document = doc;
-                dp1.Document = doc;
-                dp2.Document = doc;
+                win32DiskDriveProvider.Document = doc;
+                hpDiskDriveProvider.Document = doc;
+                win32LogicalDiskProvider.Document = doc;
             } catch { }
         }
 

@@ -51,17 +51,17 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIMellaDor") as XmlDataProvider;
-                x.Document = systemInfoItems;
+                XmlDataProvider siMellaDorProvider = this.FindResource("Page_SIMellaDor") as XmlDataProvider;
+                siMellaDorProvider.Document = systemInfoItems;
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("SystemInfoAA.xml");
-                XmlDataProvider dp0 = this.FindResource("Win32_ComputerSystemProduct") as XmlDataProvider;
-                XmlDataProvider dp1 = this.FindResource("SI_HPProductInfo") as XmlDataProvider;
+                XmlDataProvider win32ComputerSystemProductProvider = this.FindResource("Win32_ComputerSystemProduct") as XmlDataProvider;
+                XmlDataProvider siHPProductInfoProvider = this.FindResource("SI_HPProductInfo") as XmlDataProvider;
 
                 // Both product providers share the one inventory document.
-                dp0.Document = doc;
-                dp1.Document = doc;
+                win32ComputerSystemProductProvider.Document = doc;
+                siHPProductInfoProvider.Document = doc;
             } catch { }
         }
 

@@ -42,22 +42,22 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIMemory") as XmlDataProvider;
-                x.Document = systemInfoItems;
+                XmlDataProvider siMemoryProvider = this.FindResource("Page_SIMemory") as XmlDataProvider;
+                siMemoryProvider.Document = systemInfoItems;
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("SystemInfoAA.xml");
-                XmlDataProvider dp0 = this.FindResource("Win32_ComputerSystem") as XmlDataProvider;
-                XmlDataProvider dp1 = this.FindResource("Win32_PhysicalMemoryArray") as XmlDataProvider;
-                XmlDataProvider dp2 = this.FindResource("Win32_PhysicalMemory") as XmlDataProvider;
-                XmlDataProvider dp3 = this.FindResource("HP_MemoryModule") as XmlDataProvider;
+                XmlDataProvider win32ComputerSystemProvider = this.FindResource("Win32_ComputerSystem") as XmlDataProvider;
+                XmlDataProvider win32PhysicalMemoryArrayProvider = this.FindResource("Win32_PhysicalMemoryArray") as XmlDataProvider;
+                XmlDataProvider win32PhysicalMemoryProvider = this.FindResource("Win32_PhysicalMemory") as XmlDataProvider;
+                XmlDataProvider hpMemoryModuleProvider = this.FindResource("HP_MemoryModule") as XmlDataProvider;
 
                 // All four providers share the same document, so one load serves every memory
                 // section.
-                dp0.Document = doc;
-                dp1.Document = doc;
-                dp2.Document = doc;
-                dp3.Document = doc;
+                win32ComputerSystemProvider.Document = doc;
+                win32PhysicalMemoryArrayProvider.Document = doc;
+                win32PhysicalMemoryProvider.Document = doc;
+                hpMemoryModuleProvider.Document = doc;
             } catch { }
         }
 

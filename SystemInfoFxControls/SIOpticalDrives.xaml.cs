@@ -33,18 +33,18 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIOpticalDrives") as XmlDataProvider;
-				x.Document = systemInfoItems;
+                XmlDataProvider siOpticalDrivesProvider = this.FindResource("Page_SIOpticalDrives") as XmlDataProvider;
+				siOpticalDrivesProvider.Document = systemInfoItems;
 
 
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("Win32_CDROMDrive") as XmlDataProvider;
+                XmlDataProvider win32CDROMDriveProvider = this.FindResource("Win32_CDROMDrive") as XmlDataProvider;
 				// A missing or unreadable file is swallowed by the catch below, so the drive list
 				// simply stays empty.
-				dp0.Document = doc;
+				win32CDROMDriveProvider.Document = doc;
 
             } catch { }
         }

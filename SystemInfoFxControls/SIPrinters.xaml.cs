@@ -35,8 +35,8 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIPrinters") as XmlDataProvider;
-				x.Document = systemInfoItems;
+                XmlDataProvider siPrintersProvider = this.FindResource("Page_SIPrinters") as XmlDataProvider;
+				siPrintersProvider.Document = systemInfoItems;
 
 
 
@@ -45,8 +45,8 @@ namespace SystemInfoFxControls {
                 // list stays unbound.
                 doc.Load("SystemInfoAA.xml");
 
-				XmlDataProvider dp0 = this.FindResource("Win32_Printer") as XmlDataProvider;
-				dp0.Document = doc;
+				XmlDataProvider win32PrinterProvider = this.FindResource("Win32_Printer") as XmlDataProvider;
+				win32PrinterProvider.Document = doc;
 
 
             } catch { }

@@ -34,8 +34,8 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIUSBDevices") as XmlDataProvider;
-                x.Document = systemInfoItems;
+                XmlDataProvider siUSBDevicesProvider = this.FindResource("Page_SIUSBDevices") as XmlDataProvider;
+                siUSBDevicesProvider.Document = systemInfoItems;
 
 
 
@@ -44,8 +44,8 @@ namespace SystemInfoFxControls {
                 // the device list stays empty.
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("HP_USBDevice") as XmlDataProvider;
-                dp0.Document = doc;
+                XmlDataProvider hpUSBDeviceProvider = this.FindResource("HP_USBDevice") as XmlDataProvider;
+                hpUSBDeviceProvider.Document = doc;
             } catch { }
         }
 
