@@ -53,11 +53,11 @@ namespace SystemInfoFxControls {
         }
 
         public void doPrint(object sender, RoutedEventArgs e) {
-            PrintDialog p = new PrintDialog();
-            p.PageRangeSelection = PageRangeSelection.AllPages;
-            p.UserPageRangeEnabled = true;
-            if (p.ShowDialog() == true) {
-                p.PrintVisual(this, "SIPrinters");
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.PageRangeSelection = PageRangeSelection.AllPages;
+            printDialog.UserPageRangeEnabled = true;
+            if (printDialog.ShowDialog() == true) {
+                printDialog.PrintVisual(this, "SIPrinters");
             }
         }
 
