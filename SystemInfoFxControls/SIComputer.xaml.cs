@@ -33,7 +33,7 @@ namespace SystemInfoFxControls
                 CultureInfo CI = new CultureInfo(siData.getAslLanguage());
 
                 // Sets the culture before reading SystemInfoItems, so the catalogue is loaded in
-                // the inventory's language.
+                // the language getAslLanguage picks for the current culture.
                 SystemInfoFxControls.Properties.Resources.Culture = CI;
 
                 XmlDocument xmlRes = new XmlDocument();

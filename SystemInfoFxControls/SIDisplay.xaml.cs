@@ -56,8 +56,7 @@ namespace SystemInfoFxControls {
         }
 
         public void getDisplay(object sender, RoutedEventArgs e) {
-            // Unlike the other launchers, this one has no try/catch, so a failed start propagates
-            // to the click event.
+            // There is no try/catch here, so a failed start propagates to the click event.
             Process.Start("control.exe", "/name Microsoft.Personalization");
         }
 

@@ -52,8 +52,8 @@ namespace SystemInfoFxControls {
 
 
                 XmlDocument doc = new XmlDocument();
-                // If the file is missing, the catch leaves every provider here unbound, including
-                // the label providers set above only if they came first.
+                // If the file is missing, the catch leaves the driver provider unbound; the label
+                // providers above already have their document.
                 doc.Load("SystemInfoAA.xml");
 
                 XmlDataProvider hpSystemDriverProvider = this.FindResource("HP_SystemDriver") as XmlDataProvider;

@@ -13,7 +13,7 @@ namespace SystemInfoFxControls {
     
 
     /// <summary>
-    /// Interaction logic for SiMemory.xaml
+    /// Interaction logic for SIMemory.xaml
     /// </summary>
     public partial class SIMemory : DockPanel {
         public SIMemory() {

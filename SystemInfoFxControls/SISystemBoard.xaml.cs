@@ -43,7 +43,7 @@ namespace SystemInfoFxControls
                 CultureInfo CI = new CultureInfo(siData.getAslLanguage());
 
                 // Sets the culture before reading the catalogue, so the board page labels use the
-                // inventory language.
+                // language getAslLanguage picks for the current culture.
                 SystemInfoFxControls.Properties.Resources.Culture = CI;
 
                 XmlDocument xmlRes = new XmlDocument();

@@ -89,8 +89,8 @@ namespace SystemInfoFxControls {
 
                 Thread      CThread = Thread.CurrentThread;
 
-                // Uses the thread culture here rather than the inventory language, so the display
-                // names for the language and country come from the current UI culture.
+                // Uses the thread culture itself here rather than the language getAslLanguage maps it
+                // to, so the display names for the language and country come from the current culture.
                 SystemInfoFxControls.Properties.Resources.Culture = CThread.CurrentCulture;
 
                 XmlDocument xmlRes = new XmlDocument();
