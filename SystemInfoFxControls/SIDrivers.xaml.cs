@@ -21,11 +21,11 @@ namespace SystemInfoFxControls {
         }
 
         public void doPrint(object sender, RoutedEventArgs e) {
-            PrintDialog p = new PrintDialog();
-            p.PageRangeSelection = PageRangeSelection.AllPages;
-            p.UserPageRangeEnabled = true;
-            if (p.ShowDialog() == true) {
-                p.PrintVisual(this, "SIDrivers");
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.PageRangeSelection = PageRangeSelection.AllPages;
+            printDialog.UserPageRangeEnabled = true;
+            if (printDialog.ShowDialog() == true) {
+                printDialog.PrintVisual(this, "SIDrivers");
             }
         }
 
@@ -42,23 +42,23 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIDrivers") as XmlDataProvider;
-                XmlDataProvider y = this.FindResource("Page_SIInstalledPrograms") as XmlDataProvider;
-                XmlDataProvider z = this.FindResource("Page_SIMaster") as XmlDataProvider;
-                x.Document = systemInfoItems;
-				y.Document = systemInfoItems;
-				z.Document = systemInfoItems;
+                XmlDataProvider siDriversProvider = this.FindResource("Page_SIDrivers") as XmlDataProvider;
+                XmlDataProvider siInstalledProgramsProvider = this.FindResource("Page_SIInstalledPrograms") as XmlDataProvider;
+                XmlDataProvider siMasterProvider = this.FindResource("Page_SIMaster") as XmlDataProvider;
+                siDriversProvider.Document = systemInfoItems;
+				siInstalledProgramsProvider.Document = systemInfoItems;
+				siMasterProvider.Document = systemInfoItems;
 
 
 
                 XmlDocument doc = new XmlDocument();
-                // If the file is missing, the catch leaves every provider here unbound, including
-                // the label providers set above only if they came first.
+                // If the file is missing, the catch leaves the driver provider unbound; the label
+                // providers above already have their document.
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("HP_SystemDriver") as XmlDataProvider;
+                XmlDataProvider hpSystemDriverProvider = this.FindResource("HP_SystemDriver") as XmlDataProvider;
 
-                dp0.Document = doc;
+                hpSystemDriverProvider.Document = doc;
             } catch { }
         }
 

@@ -51,26 +51,26 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIMellaDor") as XmlDataProvider;
-                x.Document = systemInfoItems;
+                XmlDataProvider siMellaDorProvider = this.FindResource("Page_SIMellaDor") as XmlDataProvider;
+                siMellaDorProvider.Document = systemInfoItems;
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("SystemInfoAA.xml");
-                XmlDataProvider dp0 = this.FindResource("Win32_ComputerSystemProduct") as XmlDataProvider;
-                XmlDataProvider dp1 = this.FindResource("SI_HPProductInfo") as XmlDataProvider;
+                XmlDataProvider win32ComputerSystemProductProvider = this.FindResource("Win32_ComputerSystemProduct") as XmlDataProvider;
+                XmlDataProvider siHPProductInfoProvider = this.FindResource("SI_HPProductInfo") as XmlDataProvider;
 
                 // Both product providers share the one inventory document.
-                dp0.Document = doc;
-                dp1.Document = doc;
+                win32ComputerSystemProductProvider.Document = doc;
+                siHPProductInfoProvider.Document = doc;
             } catch { }
         }
 
         public void doPrint(object sender, RoutedEventArgs e) {
-            PrintDialog p = new PrintDialog();
-            p.PageRangeSelection = PageRangeSelection.AllPages;
-            p.UserPageRangeEnabled = true;
-            if (p.ShowDialog() == true) {
-                p.PrintVisual(this, "SIMellaDor");
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.PageRangeSelection = PageRangeSelection.AllPages;
+            printDialog.UserPageRangeEnabled = true;
+            if (printDialog.ShowDialog() == true) {
+                printDialog.PrintVisual(this, "SIMellaDor");
             }
 
         }

@@ -33,28 +33,28 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIOpticalDrives") as XmlDataProvider;
-				x.Document = systemInfoItems;
+                XmlDataProvider siOpticalDrivesProvider = this.FindResource("Page_SIOpticalDrives") as XmlDataProvider;
+				siOpticalDrivesProvider.Document = systemInfoItems;
 
 
 
                 XmlDocument doc = new XmlDocument();
                 doc.Load("SystemInfoAA.xml");
 
-                XmlDataProvider dp0 = this.FindResource("Win32_CDROMDrive") as XmlDataProvider;
+                XmlDataProvider win32CDROMDriveProvider = this.FindResource("Win32_CDROMDrive") as XmlDataProvider;
 				// A missing or unreadable file is swallowed by the catch below, so the drive list
 				// simply stays empty.
-				dp0.Document = doc;
+				win32CDROMDriveProvider.Document = doc;
 
             } catch { }
         }
 
         public void doPrint(object sender, RoutedEventArgs e) {
-            PrintDialog p = new PrintDialog();
-            p.PageRangeSelection = PageRangeSelection.AllPages;
-            p.UserPageRangeEnabled = true;
-            if (p.ShowDialog() == true) {
-                p.PrintVisual(this, "SIOpticalDrives");
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.PageRangeSelection = PageRangeSelection.AllPages;
+            printDialog.UserPageRangeEnabled = true;
+            if (printDialog.ShowDialog() == true) {
+                printDialog.PrintVisual(this, "SIOpticalDrives");
             }
 
         }

@@ -35,8 +35,8 @@ namespace SystemInfoFxControls {
                 XmlDocument systemInfoItems = new XmlDocument();
                 systemInfoItems.LoadXml(SystemInfoFxControls.Properties.Resources.SystemInfoItems.ToString());
 
-                XmlDataProvider x = this.FindResource("Page_SIPrinters") as XmlDataProvider;
-				x.Document = systemInfoItems;
+                XmlDataProvider siPrintersProvider = this.FindResource("Page_SIPrinters") as XmlDataProvider;
+				siPrintersProvider.Document = systemInfoItems;
 
 
 
@@ -45,19 +45,19 @@ namespace SystemInfoFxControls {
                 // list stays unbound.
                 doc.Load("SystemInfoAA.xml");
 
-				XmlDataProvider dp0 = this.FindResource("Win32_Printer") as XmlDataProvider;
-				dp0.Document = doc;
+				XmlDataProvider win32PrinterProvider = this.FindResource("Win32_Printer") as XmlDataProvider;
+				win32PrinterProvider.Document = doc;
 
 
             } catch { }
         }
 
         public void doPrint(object sender, RoutedEventArgs e) {
-            PrintDialog p = new PrintDialog();
-            p.PageRangeSelection = PageRangeSelection.AllPages;
-            p.UserPageRangeEnabled = true;
-            if (p.ShowDialog() == true) {
-                p.PrintVisual(this, "SIPrinters");
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.PageRangeSelection = PageRangeSelection.AllPages;
+            printDialog.UserPageRangeEnabled = true;
+            if (printDialog.ShowDialog() == true) {
+                printDialog.PrintVisual(this, "SIPrinters");
             }
         }
 
