@@ -99,8 +99,7 @@ namespace CallaVio
                 {
                     RegistryKey regSubKeys = Registry.LocalMachine.OpenSubKey("Software\\" + set64BitPath() + "MellaDor\\CPSS");
                     object regKeyValue = regSubKeys.GetValue("ServerName");
-                    String strate = (String)regKeyValue;
-                    return strate;
+                    return (String)regKeyValue;
                 }
                 catch
                 {
