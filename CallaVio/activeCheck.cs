@@ -130,7 +130,7 @@ namespace CallaVio
 
                     if (xdoc.HasChildNodes)
                     {
-                        XmlNodeList issueNodes = (XmlNodeList)xdoc.DocumentElement.ChildNodes;
+                        XmlNodeList issueNodes = xdoc.DocumentElement.ChildNodes;
                         int issueCount = issueNodes.Count;
 
                         for (int i = 0; i < issueCount; i++)
