@@ -911,7 +911,7 @@ public class feedbackpro04 : Form
 			
 			string initType = MyProject.Application.CommandLineArgs[0];
 			//Check if the first argument is correct
-			if (Operators.CompareString(initType, "HPTCE", false) != 0) {
+			if (initType != "HPTCE") {
 				ProjectData.EndApp();
 			}
 			
@@ -1006,7 +1006,7 @@ public class feedbackpro04 : Form
 				string keyValString = pcTargetArray[x];
 				string[] keyVal = keyValString.Split('=');
 				if (keyVal.Length > 1) {
-					if (Operators.CompareString(keyVal[0].ToLower(), "locale", false) == 0) {
+					if (keyVal[0].ToLower() == "locale") {
 						localeId = keyVal[1];
 						debugMessage("localeId passed is: " + localeId);
 						localeIdFound = true;
@@ -1066,7 +1066,7 @@ public class feedbackpro04 : Form
 			
 			//Localize the UI
 			this.Text = getLocalizedEntry(ref locXMLDoc, "loc_window_title", "HP Customer Feedback");
-			if (Operators.CompareString(pcBrand, "solvorix", false) == 0) {
+			if (pcBrand == "solvorix") {
 				lblTitle.Text = "";
 			}
 			else {
@@ -1219,7 +1219,7 @@ public class feedbackpro04 : Form
 				if (RSKey != null) {
 					// launchPath is preferred, and Path is used only when launchPath is empty.
 					npcPath = Conversions.ToString(RSKey.GetValue("launchPath", ""));
-					if (Operators.CompareString(npcPath, "", false) == 0) {
+					if (npcPath == "") {
 						npcPath = Conversions.ToString(RSKey.GetValue("Path", ""));
 					}
 				}
@@ -1228,7 +1228,7 @@ public class feedbackpro04 : Form
 			
 			//parse the file systeminfoaa.xml for model number
 			try {
-				if (Operators.CompareString(npcPath, "", false) != 0) {
+				if (npcPath != "") {
 					// This keeps the folder part of the path, so "C:\Apps\x.exe" gives "C:\Apps".
 					// A path with no backslash makes Substring throw, and the outer catch handles
 					// it.
