@@ -1065,40 +1065,40 @@ public class feedbackpro04 : Form
 			}
 			
 			//Localize the UI
-			this.Text = getLocalizedEntry(ref locXMLDoc, "loc_window_title", "HP Customer Feedback");
+			this.Text = getLocalizedEntry(locXMLDoc, "loc_window_title", "HP Customer Feedback");
 			if (pcBrand == "solvorix") {
 				lblTitle.Text = "";
 			}
 			else {
-				lblTitle.Text = getLocalizedEntry(ref locXMLDoc, "loc_banner_title", "Customer Feedback");
+				lblTitle.Text = getLocalizedEntry(locXMLDoc, "loc_banner_title", "Customer Feedback");
 			}
-			lblQuestion.Text = getLocalizedEntry(ref locXMLDoc, "loc_heading", "Was this information helpful?");
-			lblYes.Text = getLocalizedEntry(ref locXMLDoc, "loc_yes", "Yes");
-			lblNo.Text = getLocalizedEntry(ref locXMLDoc, "loc_no", "No");
+			lblQuestion.Text = getLocalizedEntry(locXMLDoc, "loc_heading", "Was this information helpful?");
+			lblYes.Text = getLocalizedEntry(locXMLDoc, "loc_yes", "Yes");
+			lblNo.Text = getLocalizedEntry(locXMLDoc, "loc_no", "No");
 			
-			optionyes1.Text = getLocalizedEntry(ref locXMLDoc, "loc_fine_as_is", "Fine as is");
-			optionyes2.Text = getLocalizedEntry(ref locXMLDoc, "loc_could_be_better", "Could be better");
-			optionNo1.Text = getLocalizedEntry(ref locXMLDoc, "loc_not_expected", "Not what I expected");
-			optionNo2.Text = getLocalizedEntry(ref locXMLDoc, "loc_information_missing", "Information was missing");
-			optionNo3.Text = getLocalizedEntry(ref locXMLDoc, "loc_step_didnot_work", "Step did not work");
-			optionNo4.Text = getLocalizedEntry(ref locXMLDoc, "loc_hard_to_understand", "Too hard to understand");
-			optionNo5.Text = getLocalizedEntry(ref locXMLDoc, "loc_other", "Other");
+			optionyes1.Text = getLocalizedEntry(locXMLDoc, "loc_fine_as_is", "Fine as is");
+			optionyes2.Text = getLocalizedEntry(locXMLDoc, "loc_could_be_better", "Could be better");
+			optionNo1.Text = getLocalizedEntry(locXMLDoc, "loc_not_expected", "Not what I expected");
+			optionNo2.Text = getLocalizedEntry(locXMLDoc, "loc_information_missing", "Information was missing");
+			optionNo3.Text = getLocalizedEntry(locXMLDoc, "loc_step_didnot_work", "Step did not work");
+			optionNo4.Text = getLocalizedEntry(locXMLDoc, "loc_hard_to_understand", "Too hard to understand");
+			optionNo5.Text = getLocalizedEntry(locXMLDoc, "loc_other", "Other");
 			
-			lblCommentsYes.Text = getLocalizedEntry(ref locXMLDoc, "loc_tell_us_more", "Tell us more");
+			lblCommentsYes.Text = getLocalizedEntry(locXMLDoc, "loc_tell_us_more", "Tell us more");
 			// Both comment labels share one resource.
 			lblCommentsNo.Text = lblCommentsYes.Text;
 			
-			btnSubmit.Text = getLocalizedEntry(ref locXMLDoc, "loc_submit", "Submit");
-			btnCancel.Text = getLocalizedEntry(ref locXMLDoc, "loc_cancel", "Cancel");
+			btnSubmit.Text = getLocalizedEntry(locXMLDoc, "loc_submit", "Submit");
+			btnCancel.Text = getLocalizedEntry(locXMLDoc, "loc_cancel", "Cancel");
 			
-			lblHPPrivacyStatement.Text = getLocalizedEntry(ref locXMLDoc, "loc_privacy_title", "HP Privacy Statement");
+			lblHPPrivacyStatement.Text = getLocalizedEntry(locXMLDoc, "loc_privacy_title", "HP Privacy Statement");
 			// The statement is built as one heading line plus three bullet lines, each ending in
 			// CRLF.
-			privacyForm.lblPrivacy.Text = getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_1", "This feedback tool does not collect any personally identifiable information about you.  So that HP can correlate your feedback with the applicable product, the tool collects information about:") + "\r\n";
-			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_2", "help topic referenced") + "\r\n";
-			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_3", "computer brand, model name, and number") + "\r\n";
-			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_4", "operating system and language") + "\r\n";
-			privacyForm.lblOnlineLink.Text = getLocalizedEntry(ref locXMLDoc, "loc_online_privacy_link_text", "Read the full HP privacy statement online") + "\r\n";
+			privacyForm.lblPrivacy.Text = getLocalizedEntry(locXMLDoc, "loc_privacy_statement_1", "This feedback tool does not collect any personally identifiable information about you.  So that HP can correlate your feedback with the applicable product, the tool collects information about:") + "\r\n";
+			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(locXMLDoc, "loc_privacy_statement_2", "help topic referenced") + "\r\n";
+			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(locXMLDoc, "loc_privacy_statement_3", "computer brand, model name, and number") + "\r\n";
+			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(locXMLDoc, "loc_privacy_statement_4", "operating system and language") + "\r\n";
+			privacyForm.lblOnlineLink.Text = getLocalizedEntry(locXMLDoc, "loc_online_privacy_link_text", "Read the full HP privacy statement online") + "\r\n";
 			
 			// Only locales starting with "ar" or "he" get right-to-left layout.
 			if (localeId.ToLower().StartsWith("ar") | localeId.ToLower().StartsWith("he")) {
@@ -1145,11 +1145,11 @@ public class feedbackpro04 : Form
 					}
 				}
 				
-				lblQuestion.Text = getLocalizedEntry(ref locXMLDoc, "loc_app_prompt", "Did this help you solve your problem? Please provide feedback to HP below:");
+				lblQuestion.Text = getLocalizedEntry(locXMLDoc, "loc_app_prompt", "Did this help you solve your problem? Please provide feedback to HP below:");
 			}
 		}
 		
-		private string getLocalizedEntry(ref XmlDocument locXMLDoc, string resourceId, string defaultValue = "")
+		private string getLocalizedEntry(XmlDocument locXMLDoc, string resourceId, string defaultValue = "")
 		{
 			string retVal;
 			
