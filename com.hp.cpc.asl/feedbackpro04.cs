@@ -719,7 +719,6 @@ public class feedbackpro04 : Form
 			// The form is hidden first so it disappears during the file, WMI and registry work.
 			// Close at the end runs after success and after a logged error alike.
 			this.Hide();
-			string localAppData;
 			string ceePath;
 			string fileName;
 			CRC32Util crc32Util;
@@ -728,8 +727,7 @@ public class feedbackpro04 : Form
 			BinaryReader br;
 			
 			try {
-				localAppData = Application.UserAppDataPath;
-				ceePath = localAppData + "\\cee";
+				ceePath = Application.UserAppDataPath + "\\cee";
 				
 				//Check if directories exist.  Create if they don't
 				if (!Directory.Exists(ceePath)) {
@@ -1003,8 +1001,7 @@ public class feedbackpro04 : Form
 			// are skipped, and only the text between the first and second "=" is used.
 			bool localeIdFound = false;
 			for (short x = 0; x <= pcTargetArray.Length - 1; x++) {
-				string keyValString = pcTargetArray[x];
-				string[] keyVal = keyValString.Split('=');
+				string[] keyVal = pcTargetArray[x].Split('=');
 				if (keyVal.Length > 1) {
 					if (keyVal[0].ToLower() == "locale") {
 						localeId = keyVal[1];
@@ -1296,8 +1293,7 @@ public class feedbackpro04 : Form
 				// box appears and logFile stays null, so the next message tries again.
 				if (logFile == null) {
 					try {
-						string appDataPath = Application.CommonAppDataPath;
-						string logPath = appDataPath + "\\logs";
+						string logPath = Application.CommonAppDataPath + "\\logs";
 						if (!Directory.Exists(logPath)) {
 							Directory.CreateDirectory(logPath);
 						}
