@@ -1025,9 +1025,9 @@ public class feedbackpro04 : Form
 			}
 			
 			//read the language based xml file
-			string systemDrive = Environment.ExpandEnvironmentVariables("%windir%");
+			string windowsFolder = Environment.ExpandEnvironmentVariables("%windir%");
 			// The first place searched is %windir%\Help\OEM\<locale>\loc_feedback.xml.
-			string filePath = systemDrive + "\\Help\\OEM\\" + localeId + "\\loc_feedback.xml";
+			string filePath = windowsFolder + "\\Help\\OEM\\" + localeId + "\\loc_feedback.xml";
 			XmlDocument locXMLDoc = new XmlDocument();
 			// With no resolver, DTDs and external entities referenced by the file are not fetched.
 			locXMLDoc.XmlResolver = null;
@@ -1114,7 +1114,7 @@ public class feedbackpro04 : Form
 			
 			if (Convert.ToDouble(saveData.feedbackType) == 2) {
 				//For application based feedback
-				filePath = systemDrive + "\\Help\\OEM\\" + localeId + "\\loc_feedback_app.xml";
+				filePath = windowsFolder + "\\Help\\OEM\\" + localeId + "\\loc_feedback_app.xml";
 				locFileFound = false;
 				if (File.Exists(filePath)) {
 					try {
@@ -1205,19 +1205,19 @@ public class feedbackpro04 : Form
 			string modelNumber = "";
 			string npcPath = "";
 			XmlDocument xmlDocument;
-			RegistryKey RSKey;
+			RegistryKey hpsiKey;
 			
 			try {
 				//get the launchPath from registry to find npc path
-				RSKey = Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\HPActiveSupport\\HPSI", false);
-				if (RSKey == null) {
-					RSKey = Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport\\HPSI", false);
+				hpsiKey = Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\HPActiveSupport\\HPSI", false);
+				if (hpsiKey == null) {
+					hpsiKey = Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport\\HPSI", false);
 				}
-				if (RSKey != null) {
+				if (hpsiKey != null) {
 					// launchPath is preferred, and Path is used only when launchPath is empty.
-					npcPath = Conversions.ToString(RSKey.GetValue("launchPath", ""));
+					npcPath = Conversions.ToString(hpsiKey.GetValue("launchPath", ""));
 					if (npcPath == "") {
-						npcPath = Conversions.ToString(RSKey.GetValue("Path", ""));
+						npcPath = Conversions.ToString(hpsiKey.GetValue("Path", ""));
 					}
 				}
 			} catch (Exception ex) {
