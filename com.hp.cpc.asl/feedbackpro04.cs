@@ -894,7 +894,7 @@ public class feedbackpro04 : Form
 				try {
 					// Errors while closing the log are ignored so that the form still closes.
 					logFile.Close();
-				} catch (Exception ex) {
+				} catch (Exception) {
 				}
 			}
 		}
@@ -925,7 +925,7 @@ public class feedbackpro04 : Form
 					// error is swallowed, and debug logging stays off.
 					isDebug = Conversions.ToBoolean(RK.GetValue("debug", "False"));
 				}
-			} catch (Exception ex) {
+			} catch (Exception) {
 			}
 			
 			//Initialize fields
@@ -1155,7 +1155,7 @@ public class feedbackpro04 : Form
 				// catch turns that, and any XPath error, into defaultValue. resourceId is placed
 				// inside single quotes in the XPath, so it must not contain one.
 				retVal = locXMLDoc.DocumentElement.SelectSingleNode("language/resource[name='" + resourceId + "']/value").InnerText;
-			} catch (Exception ex) {
+			} catch (Exception) {
 				retVal = defaultValue;
 			}
 			
@@ -1220,7 +1220,7 @@ public class feedbackpro04 : Form
 						npcPath = Conversions.ToString(hpsiKey.GetValue("Path", ""));
 					}
 				}
-			} catch (Exception ex) {
+			} catch (Exception) {
 			}
 			
 			//parse the file systeminfoaa.xml for model number
