@@ -719,7 +719,6 @@ public class feedbackpro04 : Form
 			// The form is hidden first so it disappears during the file, WMI and registry work.
 			// Close at the end runs after success and after a logged error alike.
 			this.Hide();
-			string localAppData;
 			string ceePath;
 			string fileName;
 			CRC32Util crc32Util;
@@ -728,8 +727,7 @@ public class feedbackpro04 : Form
 			BinaryReader br;
 			
 			try {
-				localAppData = Application.UserAppDataPath;
-				ceePath = localAppData + "\\cee";
+				ceePath = Application.UserAppDataPath + "\\cee";
 				
 				//Check if directories exist.  Create if they don't
 				if (!Directory.Exists(ceePath)) {
@@ -896,7 +894,7 @@ public class feedbackpro04 : Form
 				try {
 					// Errors while closing the log are ignored so that the form still closes.
 					logFile.Close();
-				} catch (Exception ex) {
+				} catch (Exception) {
 				}
 			}
 		}
@@ -911,7 +909,7 @@ public class feedbackpro04 : Form
 			
 			string initType = MyProject.Application.CommandLineArgs[0];
 			//Check if the first argument is correct
-			if (Operators.CompareString(initType, "HPTCE", false) != 0) {
+			if (initType != "HPTCE") {
 				ProjectData.EndApp();
 			}
 			
@@ -927,7 +925,7 @@ public class feedbackpro04 : Form
 					// error is swallowed, and debug logging stays off.
 					isDebug = Conversions.ToBoolean(RK.GetValue("debug", "False"));
 				}
-			} catch (Exception ex) {
+			} catch (Exception) {
 			}
 			
 			//Initialize fields
@@ -1003,10 +1001,9 @@ public class feedbackpro04 : Form
 			// are skipped, and only the text between the first and second "=" is used.
 			bool localeIdFound = false;
 			for (short x = 0; x <= pcTargetArray.Length - 1; x++) {
-				string keyValString = pcTargetArray[x];
-				string[] keyVal = keyValString.Split('=');
+				string[] keyVal = pcTargetArray[x].Split('=');
 				if (keyVal.Length > 1) {
-					if (Operators.CompareString(keyVal[0].ToLower(), "locale", false) == 0) {
+					if (keyVal[0].ToLower() == "locale") {
 						localeId = keyVal[1];
 						debugMessage("localeId passed is: " + localeId);
 						localeIdFound = true;
@@ -1028,9 +1025,9 @@ public class feedbackpro04 : Form
 			}
 			
 			//read the language based xml file
-			string systemDrive = Environment.ExpandEnvironmentVariables("%windir%");
+			string windowsFolder = Environment.ExpandEnvironmentVariables("%windir%");
 			// The first place searched is %windir%\Help\OEM\<locale>\loc_feedback.xml.
-			string filePath = systemDrive + "\\Help\\OEM\\" + localeId + "\\loc_feedback.xml";
+			string filePath = windowsFolder + "\\Help\\OEM\\" + localeId + "\\loc_feedback.xml";
 			XmlDocument locXMLDoc = new XmlDocument();
 			// With no resolver, DTDs and external entities referenced by the file are not fetched.
 			locXMLDoc.XmlResolver = null;
@@ -1065,40 +1062,40 @@ public class feedbackpro04 : Form
 			}
 			
 			//Localize the UI
-			this.Text = getLocalizedEntry(ref locXMLDoc, "loc_window_title", "HP Customer Feedback");
-			if (Operators.CompareString(pcBrand, "solvorix", false) == 0) {
+			this.Text = getLocalizedEntry(locXMLDoc, "loc_window_title", "HP Customer Feedback");
+			if (pcBrand == "solvorix") {
 				lblTitle.Text = "";
 			}
 			else {
-				lblTitle.Text = getLocalizedEntry(ref locXMLDoc, "loc_banner_title", "Customer Feedback");
+				lblTitle.Text = getLocalizedEntry(locXMLDoc, "loc_banner_title", "Customer Feedback");
 			}
-			lblQuestion.Text = getLocalizedEntry(ref locXMLDoc, "loc_heading", "Was this information helpful?");
-			lblYes.Text = getLocalizedEntry(ref locXMLDoc, "loc_yes", "Yes");
-			lblNo.Text = getLocalizedEntry(ref locXMLDoc, "loc_no", "No");
+			lblQuestion.Text = getLocalizedEntry(locXMLDoc, "loc_heading", "Was this information helpful?");
+			lblYes.Text = getLocalizedEntry(locXMLDoc, "loc_yes", "Yes");
+			lblNo.Text = getLocalizedEntry(locXMLDoc, "loc_no", "No");
 			
-			optionyes1.Text = getLocalizedEntry(ref locXMLDoc, "loc_fine_as_is", "Fine as is");
-			optionyes2.Text = getLocalizedEntry(ref locXMLDoc, "loc_could_be_better", "Could be better");
-			optionNo1.Text = getLocalizedEntry(ref locXMLDoc, "loc_not_expected", "Not what I expected");
-			optionNo2.Text = getLocalizedEntry(ref locXMLDoc, "loc_information_missing", "Information was missing");
-			optionNo3.Text = getLocalizedEntry(ref locXMLDoc, "loc_step_didnot_work", "Step did not work");
-			optionNo4.Text = getLocalizedEntry(ref locXMLDoc, "loc_hard_to_understand", "Too hard to understand");
-			optionNo5.Text = getLocalizedEntry(ref locXMLDoc, "loc_other", "Other");
+			optionyes1.Text = getLocalizedEntry(locXMLDoc, "loc_fine_as_is", "Fine as is");
+			optionyes2.Text = getLocalizedEntry(locXMLDoc, "loc_could_be_better", "Could be better");
+			optionNo1.Text = getLocalizedEntry(locXMLDoc, "loc_not_expected", "Not what I expected");
+			optionNo2.Text = getLocalizedEntry(locXMLDoc, "loc_information_missing", "Information was missing");
+			optionNo3.Text = getLocalizedEntry(locXMLDoc, "loc_step_didnot_work", "Step did not work");
+			optionNo4.Text = getLocalizedEntry(locXMLDoc, "loc_hard_to_understand", "Too hard to understand");
+			optionNo5.Text = getLocalizedEntry(locXMLDoc, "loc_other", "Other");
 			
-			lblCommentsYes.Text = getLocalizedEntry(ref locXMLDoc, "loc_tell_us_more", "Tell us more");
+			lblCommentsYes.Text = getLocalizedEntry(locXMLDoc, "loc_tell_us_more", "Tell us more");
 			// Both comment labels share one resource.
 			lblCommentsNo.Text = lblCommentsYes.Text;
 			
-			btnSubmit.Text = getLocalizedEntry(ref locXMLDoc, "loc_submit", "Submit");
-			btnCancel.Text = getLocalizedEntry(ref locXMLDoc, "loc_cancel", "Cancel");
+			btnSubmit.Text = getLocalizedEntry(locXMLDoc, "loc_submit", "Submit");
+			btnCancel.Text = getLocalizedEntry(locXMLDoc, "loc_cancel", "Cancel");
 			
-			lblHPPrivacyStatement.Text = getLocalizedEntry(ref locXMLDoc, "loc_privacy_title", "HP Privacy Statement");
+			lblHPPrivacyStatement.Text = getLocalizedEntry(locXMLDoc, "loc_privacy_title", "HP Privacy Statement");
 			// The statement is built as one heading line plus three bullet lines, each ending in
 			// CRLF.
-			privacyForm.lblPrivacy.Text = getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_1", "This feedback tool does not collect any personally identifiable information about you.  So that HP can correlate your feedback with the applicable product, the tool collects information about:") + "\r\n";
-			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_2", "help topic referenced") + "\r\n";
-			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_3", "computer brand, model name, and number") + "\r\n";
-			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(ref locXMLDoc, "loc_privacy_statement_4", "operating system and language") + "\r\n";
-			privacyForm.lblOnlineLink.Text = getLocalizedEntry(ref locXMLDoc, "loc_online_privacy_link_text", "Read the full HP privacy statement online") + "\r\n";
+			privacyForm.lblPrivacy.Text = getLocalizedEntry(locXMLDoc, "loc_privacy_statement_1", "This feedback tool does not collect any personally identifiable information about you.  So that HP can correlate your feedback with the applicable product, the tool collects information about:") + "\r\n";
+			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(locXMLDoc, "loc_privacy_statement_2", "help topic referenced") + "\r\n";
+			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(locXMLDoc, "loc_privacy_statement_3", "computer brand, model name, and number") + "\r\n";
+			privacyForm.lblPrivacy.Text += "    ♦  " + getLocalizedEntry(locXMLDoc, "loc_privacy_statement_4", "operating system and language") + "\r\n";
+			privacyForm.lblOnlineLink.Text = getLocalizedEntry(locXMLDoc, "loc_online_privacy_link_text", "Read the full HP privacy statement online") + "\r\n";
 			
 			// Only locales starting with "ar" or "he" get right-to-left layout.
 			if (localeId.ToLower().StartsWith("ar") | localeId.ToLower().StartsWith("he")) {
@@ -1117,7 +1114,7 @@ public class feedbackpro04 : Form
 			
 			if (Convert.ToDouble(saveData.feedbackType) == 2) {
 				//For application based feedback
-				filePath = systemDrive + "\\Help\\OEM\\" + localeId + "\\loc_feedback_app.xml";
+				filePath = windowsFolder + "\\Help\\OEM\\" + localeId + "\\loc_feedback_app.xml";
 				locFileFound = false;
 				if (File.Exists(filePath)) {
 					try {
@@ -1145,11 +1142,11 @@ public class feedbackpro04 : Form
 					}
 				}
 				
-				lblQuestion.Text = getLocalizedEntry(ref locXMLDoc, "loc_app_prompt", "Did this help you solve your problem? Please provide feedback to HP below:");
+				lblQuestion.Text = getLocalizedEntry(locXMLDoc, "loc_app_prompt", "Did this help you solve your problem? Please provide feedback to HP below:");
 			}
 		}
 		
-		private string getLocalizedEntry(ref XmlDocument locXMLDoc, string resourceId, string defaultValue = "")
+		private string getLocalizedEntry(XmlDocument locXMLDoc, string resourceId, string defaultValue = "")
 		{
 			string retVal;
 			
@@ -1158,7 +1155,7 @@ public class feedbackpro04 : Form
 				// catch turns that, and any XPath error, into defaultValue. resourceId is placed
 				// inside single quotes in the XPath, so it must not contain one.
 				retVal = locXMLDoc.DocumentElement.SelectSingleNode("language/resource[name='" + resourceId + "']/value").InnerText;
-			} catch (Exception ex) {
+			} catch (Exception) {
 				retVal = defaultValue;
 			}
 			
@@ -1208,27 +1205,27 @@ public class feedbackpro04 : Form
 			string modelNumber = "";
 			string npcPath = "";
 			XmlDocument xmlDocument;
-			RegistryKey RSKey;
+			RegistryKey hpsiKey;
 			
 			try {
 				//get the launchPath from registry to find npc path
-				RSKey = Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\HPActiveSupport\\HPSI", false);
-				if (RSKey == null) {
-					RSKey = Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport\\HPSI", false);
+				hpsiKey = Registry.LocalMachine.OpenSubKey("Software\\MellaDor\\HPActiveSupport\\HPSI", false);
+				if (hpsiKey == null) {
+					hpsiKey = Registry.LocalMachine.OpenSubKey("Software\\Wow6432Node\\MellaDor\\HPActiveSupport\\HPSI", false);
 				}
-				if (RSKey != null) {
+				if (hpsiKey != null) {
 					// launchPath is preferred, and Path is used only when launchPath is empty.
-					npcPath = Conversions.ToString(RSKey.GetValue("launchPath", ""));
-					if (Operators.CompareString(npcPath, "", false) == 0) {
-						npcPath = Conversions.ToString(RSKey.GetValue("Path", ""));
+					npcPath = Conversions.ToString(hpsiKey.GetValue("launchPath", ""));
+					if (npcPath == "") {
+						npcPath = Conversions.ToString(hpsiKey.GetValue("Path", ""));
 					}
 				}
-			} catch (Exception ex) {
+			} catch (Exception) {
 			}
 			
 			//parse the file systeminfoaa.xml for model number
 			try {
-				if (Operators.CompareString(npcPath, "", false) != 0) {
+				if (npcPath != "") {
 					// This keeps the folder part of the path, so "C:\Apps\x.exe" gives "C:\Apps".
 					// A path with no backslash makes Substring throw, and the outer catch handles
 					// it.
@@ -1296,8 +1293,7 @@ public class feedbackpro04 : Form
 				// box appears and logFile stays null, so the next message tries again.
 				if (logFile == null) {
 					try {
-						string appDataPath = Application.CommonAppDataPath;
-						string logPath = appDataPath + "\\logs";
+						string logPath = Application.CommonAppDataPath + "\\logs";
 						if (!Directory.Exists(logPath)) {
 							Directory.CreateDirectory(logPath);
 						}
