@@ -55,8 +55,8 @@ namespace IXVEVO.Diagnostic
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            Graphics _graphics = e.Graphics;
-            _graphics.SmoothingMode = SmoothingMode.Default;
+            Graphics graphics = e.Graphics;
+            graphics.SmoothingMode = SmoothingMode.Default;
 
             // fill in the background
             Rectangle bgrect = ClientRectangle;
@@ -70,35 +70,35 @@ namespace IXVEVO.Diagnostic
             LinearGradientBrush backgroundBrush = new LinearGradientBrush(bgrect,
                                                     Color.FromArgb(189, 190, 191), Color.White,
                                                     LinearGradientMode.Horizontal);
-            _graphics.FillRectangle(backgroundBrush, bgrect);
+            graphics.FillRectangle(backgroundBrush, bgrect);
             backgroundBrush.Dispose();
 
             // draw in the banner image
-            Bitmap bitmap1 = new Bitmap(GetType(), "images.ba_modemcheck.png");
+            Bitmap bannerImage = new Bitmap(GetType(), "images.ba_modemcheck.png");
             // Stretched to 468 by the panel height and anchored to the right edge, so on panels
             // narrower than 468 its left part falls outside the panel.
-            Bitmap hpImage = new Bitmap(bitmap1, new Size(468, Height));
+            Bitmap hpImage = new Bitmap(bannerImage, new Size(468, Height));
             hpImage.MakeTransparent();
-            _graphics.DrawImage(hpImage, new Point(ClientRectangle.Width - hpImage.Width, 0));
+            graphics.DrawImage(hpImage, new Point(ClientRectangle.Width - hpImage.Width, 0));
             hpImage.Dispose();
-            bitmap1.Dispose();
+            bannerImage.Dispose();
 
             // draw in the logo
             Bitmap logoImage = new Bitmap(GetType(), _isSolvorix ? "images.logo_CPQ.png" : "images.logo_HP.png");
             // The logo occupies the first 80 pixels, which is why the title rectangle starts at x
             // = 80.
-            Bitmap logoImage1 = new Bitmap(logoImage, new Size(80, Height));
-            _graphics.DrawImage(logoImage1, new Point(0,0));
-            logoImage1.Dispose();
+            Bitmap scaledLogoImage = new Bitmap(logoImage, new Size(80, Height));
+            graphics.DrawImage(scaledLogoImage, new Point(0,0));
+            scaledLogoImage.Dispose();
             logoImage.Dispose();
 
             // draw the title
-            int stringWidth = 5 * (int)_graphics.MeasureString(Text, Font).Width/4;
+            int stringWidth = 5 * (int)graphics.MeasureString(Text, Font).Width/4;
             Rectangle stringRectangle = new Rectangle(80, 0, stringWidth, Height);
             StringFormat stringFormat = new StringFormat();
             stringFormat.Alignment = StringAlignment.Near;
             stringFormat.LineAlignment = StringAlignment.Center;
-            _graphics.DrawString(Text, Font, Brushes.Black, stringRectangle, stringFormat);
+            graphics.DrawString(Text, Font, Brushes.Black, stringRectangle, stringFormat);
             stringFormat.Dispose();
         }
 
@@ -112,16 +112,16 @@ namespace IXVEVO.Diagnostic
                 ObjectQuery query = new ObjectQuery("SELECT Model FROM Win32_ComputerSystem");
                 ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
                 ManagementObjectCollection collection = searcher.Get();
-                ManagementObjectCollection.ManagementObjectEnumerator mctor = collection.GetEnumerator();
-                if (mctor.MoveNext())
+                ManagementObjectCollection.ManagementObjectEnumerator enumerator = collection.GetEnumerator();
+                if (enumerator.MoveNext())
                 {
                     // Only the first result is read; a null Model throws here and lands in the
                     // catch, keeping the standard logo.
-                    string model = mctor.Current.GetPropertyValue("Model").ToString().ToLower();
+                    string model = enumerator.Current.GetPropertyValue("Model").ToString().ToLower();
                     // The match is case-insensitive because the model string was lowercased.
                     isSolvorix = model.Contains("presario");
                 }
-                mctor.Dispose();
+                enumerator.Dispose();
                 collection.Dispose();
                 searcher.Dispose();
             }
