@@ -600,10 +600,9 @@ namespace IXVEVO.Diagnostic
             if (_timeLbl.InvokeRequired)
             {
                 updateDelegate d = new updateDelegate(WriteTimeRemaining);
-                object[] tdm = new object[] { time };
                 
                 if (_timeLbl != null && d != null)
-                    _timeLbl.Invoke(d, tdm);
+                    _timeLbl.Invoke(d, new object[] { time });
             }
             else
             {
