@@ -10,7 +10,7 @@ namespace IXVEVO.Diagnostic
         /// <summary>
         /// Matches DialupModem.DteSpeedMax so the simulated modem passes the same speed check.
         /// </summary>
-        public const int DteSpeedMax = 115200;
+        public const int DteSpeedMax = DialupModem.DteSpeedMax;
         #region Fields
         private ConnectResultHandler _ConnectResult;
 
