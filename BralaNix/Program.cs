@@ -62,8 +62,7 @@ namespace BralaNix
                 csSettings MySettings = new csSettings();
                 // The culture must be set before any form is built, so the forms load their texts
                 // from the matching localized resources.
-                CultureInfo cultureEn = new CultureInfo(MySettings.getAslLanguage());
-                Resources.Culture = cultureEn;
+                Resources.Culture = new CultureInfo(MySettings.getAslLanguage());
                 SingleInstanceApplication app = new SingleInstanceApplication();
                 // This handler runs in the instance that is already open when the program is
                 // launched again; the new launch only hands over its command line.

@@ -68,8 +68,7 @@ namespace BralaNix
 			{
 				// Each read opens the key twice. A missing key gives the "no scan" text instead of
 				// an exception.
-				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
-				if (check)
+				if (keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX"))
 				{
 					string sVal = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "LastRun");
 					if (string.IsNullOrEmpty(sVal))
@@ -110,8 +109,7 @@ namespace BralaNix
 				Resources.Culture = Thread.CurrentThread.CurrentCulture;
 				string[] daySched = Resources.strScheduleList.Split(',');
 				string[] hourSched = Resources.strScheduleTime.Split(',');
-				CultureInfo language = new CultureInfo(getAslLanguage());
-				Resources.Culture = language;
+				Resources.Culture = new CultureInfo(getAslLanguage());
 				string strSchedule = "";
 				// hcFrequency and hcRunTime are positions in the fixed English option arrays. They
 				// index these localized lists, so each list must keep the same order and length.
@@ -163,8 +161,7 @@ namespace BralaNix
 		{
 			get
 			{
-				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
-				if (check)
+				if (keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX"))
 				{
 					bool result;
 					// The match is exact and case sensitive. Only "Yes" counts, so "yes" or a
@@ -190,8 +187,7 @@ namespace BralaNix
 		{
 			// This throws NullReferenceException when the key is absent, because the method has no
 			// catch.
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI", "Path");
 		}
 		internal string AslLanguage
 		{
@@ -199,8 +195,7 @@ namespace BralaNix
 			{
 				try
 				{
-					object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Lang");
-					string sReturn = (string)value;
+					string sReturn = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Lang");
 					string result;
 					// Only an empty string falls back to the UI culture. A missing value is null,
 					// which is returned as is. A missing key throws and gives "en-US".
@@ -238,8 +233,7 @@ namespace BralaNix
 		{
 			get
 			{
-				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
-				if (check)
+				if (keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX"))
 				{
 					bool result;
 					if ((string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Download") == "Yes")
@@ -261,11 +255,10 @@ namespace BralaNix
 		}
 		internal bool isACCanceling()
 		{
-			bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck");
 			bool result;
 			// The key existence test runs first, so a missing key gives false instead of an
 			// exception. Cancel must be the lowercase string "true".
-			if (check && (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Cancel") == "true")
+			if (keyExists("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck") && (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Cancel") == "true")
 			{
 				result = true;
 			}
@@ -279,8 +272,7 @@ namespace BralaNix
 		{
 			try
 			{
-				bool check = keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX");
-				if (check)
+				if (keyExists("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX"))
 				{
 					bool result;
 					// CheckAll is compared with "True", with a capital T, unlike the "Yes" flags.
@@ -311,8 +303,7 @@ namespace BralaNix
 				string value = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Frequency");
 				int iReturn = 0;
 				string[] schedOptions = SchedFrequencyOptions();
-				string[] array = schedOptions;
-				foreach (string strOptionItem in array)
+				foreach (string strOptionItem in schedOptions)
 				{
 					if (strOptionItem == value)
 					{
@@ -342,8 +333,7 @@ namespace BralaNix
 				string value = (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "RunTime");
 				int iReturn = 0;
 				string[] schedOptions = SchedTimeOptions();
-				string[] array = schedOptions;
-				foreach (string strOptionItem in array)
+				foreach (string strOptionItem in schedOptions)
 				{
 					if (strOptionItem == value)
 					{
@@ -379,9 +369,7 @@ namespace BralaNix
 			{
 				try
 				{
-					object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS", "ServerName");
-					string sReturn = (string)value;
-					return sReturn;
+					return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS", "ServerName");
 				}
 				catch (Exception)
 				{
@@ -391,13 +379,11 @@ namespace BralaNix
 		}
 		internal string getAppVersion()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport", "Version");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport", "Version");
 		}
 		internal string getAppPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\BRARONIX", "Path");
 		}
 		internal bool acLogExists()
 		{
@@ -445,38 +431,31 @@ namespace BralaNix
 		}
 		internal string getLogPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\LOGS", "Path");
 		}
 		internal string getActiveCheckPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Path");
 		}
 		internal string getAssetAgentPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\HPAsset", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\HPAsset", "Path");
 		}
 		internal string getGuidPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Path");
-			return (string)value + "resources\\guid\\";
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\CPSS\\ActiveCheck", "Path") + "resources\\guid\\";
 		}
 		internal string getSystemInfoAppPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPSI", "Path");
 		}
 		internal string getBatteryCheckAppPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPBC", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPBC", "Path");
 		}
 		internal string getModemCheckAppPath()
 		{
-			object value = readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPMC", "Path");
-			return (string)value;
+			return (string)readValue("Software\\" + set64BitPath() + "MellaDor\\HPActiveSupport\\HPMC", "Path");
 		}
 		internal string getUserLocation()
 		{
@@ -519,7 +498,7 @@ namespace BralaNix
 		}
 		private static string[] SchedTimeOptions()
 		{
-			string[] timeOptions = new string[24]
+			return new string[24]
 			{
 				"12:00 AM",
 				"1:00 AM",
@@ -546,11 +525,10 @@ namespace BralaNix
 				"10:00 PM",
 				"11:00 PM"
 			};
-			return timeOptions;
 		}
 		private static string[] SchedFrequencyOptions()
 		{
-			string[] frequencyOptions = new string[8]
+			return new string[8]
 			{
 				"Daily",
 				"Sunday",
@@ -561,7 +539,6 @@ namespace BralaNix
 				"Friday",
 				"Saturday"
 			};
-			return frequencyOptions;
 		}
 		internal string set64BitPath()
 		{
@@ -570,8 +547,7 @@ namespace BralaNix
 				string strReturn = "";
 				// The Wow6432Node prefix is used only when the product key exists under it. Every
 				// other registry read builds its key from this result.
-				bool check = keyExists("Software\\Wow6432Node\\MellaDor\\HPActiveSupport");
-				if (check)
+				if (keyExists("Software\\Wow6432Node\\MellaDor\\HPActiveSupport"))
 				{
 					strReturn = "Wow6432Node\\";
 				}
@@ -609,10 +585,9 @@ namespace BralaNix
 		{
 			try
 			{
-				CultureInfo currentCulture = CultureInfo.CurrentUICulture;
 				// The name is lowercased here, so the special cases below compare against
 				// lowercase forms such as "pt-br" and "zh-hk".
-				string sCulture = currentCulture.Name.ToLower();
+				string sCulture = CultureInfo.CurrentUICulture.Name.ToLower();
 				if (sCulture == "")
 				{
 					return "en-US";
@@ -721,8 +696,7 @@ namespace BralaNix
 			{
 				// Brand data is read only when system info is neither running nor in need of a new
 				// scan. Otherwise "HP" is returned.
-				bool flag = !api.isSystemInfoRunning() && !api.isSystemInfoScanNeeded();
-				if (flag)
+				if (!api.isSystemInfoRunning() && !api.isSystemInfoScanNeeded())
 				{
 					strReturn = api.getSystemInformation().PrimaryBrand;
 				}

@@ -242,9 +242,7 @@ namespace BralaNix {
 								string LANG = HCSettings.getAslLanguage();
 								doc.Load(HCSettings.getAppPath() + "guid\\" + cell.Value.ToString() + ".xml");
 								if (doc.SelectSingleNode("LOCALIZATION/TITLE/" + LANG) != null && doc.SelectSingleNode("LOCALIZATION/SOLUTION") != null) {
-									String InfoUrl;
-									InfoUrl = doc.SelectSingleNode("LOCALIZATION/SOLUTION").InnerText;
-									repairIssue(InfoUrl);
+									repairIssue(doc.SelectSingleNode("LOCALIZATION/SOLUTION").InnerText);
 								}
 							}
 						}

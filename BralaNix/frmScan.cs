@@ -1034,9 +1034,7 @@ namespace BralaNix
 
             // iInterval counts whole seconds, one per tick. For example, 75 ticks gives
             // "00:01:15".
-            var sCheckPoints = TimeSpan.FromSeconds(iInterval).ToString();
-
-            SetText(sCheckPoints);
+            SetText(TimeSpan.FromSeconds(iInterval).ToString());
         }
 
         private delegate void SetTextCallback(string sInterval);
