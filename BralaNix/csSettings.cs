@@ -318,7 +318,7 @@ namespace BralaNix
 				string[] schedOptions = SchedFrequencyOptions();
 				// The setter takes an index, 0 to 7. A value outside that range throws
 				// IndexOutOfRangeException before anything is stored.
-				api.setHCFrequency(schedOptions[value].ToString());
+				api.setHCFrequency(schedOptions[value]);
 			}
 		}
 		internal void setHCSchedule()
@@ -348,7 +348,7 @@ namespace BralaNix
 				string[] schedOptions = SchedTimeOptions();
 				// Valid indexes are 0 to 23. The text written must match one of these strings
 				// exactly, or the getter cannot find it again.
-				api.setHCTime(schedOptions[value].ToString());
+				api.setHCTime(schedOptions[value]);
 			}
 		}
 		private bool b_noSend = false;
