@@ -139,7 +139,7 @@ namespace BralaNix
 		{
 			try
 			{
-				Process clsRunAEH = new Process();
+				Process clsServiceInit = new Process();
 				ProcessStartInfo clsStartInfo = new ProcessStartInfo();
 				// Service_init.exe is found in the product path read from the registry: Mono does
 				// not look for a relative program in WorkingDirectory, so the full path
@@ -149,9 +149,9 @@ namespace BralaNix
 				clsStartInfo.FileName = getAppPath() + "Service_init.exe";
 				clsStartInfo.Arguments = "/Run";
 				clsStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-				clsRunAEH.StartInfo = clsStartInfo;
-				clsRunAEH.Start();
-				clsRunAEH.WaitForExit();
+				clsServiceInit.StartInfo = clsStartInfo;
+				clsServiceInit.Start();
+				clsServiceInit.WaitForExit();
 			}
 			catch (Exception)
 			{

@@ -391,7 +391,7 @@ namespace BralaNix
             // Cells[4] is the hidden SWType column, following the designer column order: Category,
             // Symptom, action image, MoreUrl link, SWType, SWVersion. The version tooltip
             // (Cells[5], SWVersion) is added only when SWType is non-empty.
-            DataGridViewCell moreUrlCell = dgrCritical.Rows[e.RowIndex].Cells[4];
+            DataGridViewCell swTypeCell = dgrCritical.Rows[e.RowIndex].Cells[4];
 
             // This addes a tooltip to the status icon showing the currently installed version.
             if (e.ColumnIndex == 0)
@@ -400,7 +400,7 @@ namespace BralaNix
                 {
                     DataGridViewCell statusCell = dgrCritical.Rows[e.RowIndex].Cells[1];
                     DataGridViewCell tooltipData = dgrCritical.Rows[e.RowIndex].Cells[5];
-                    if (moreUrlCell.Value.ToString() != "")
+                    if (swTypeCell.Value.ToString() != "")
                     {
                         statusCell.ToolTipText = BralaNix.Properties.Resources.strVersion + " " + tooltipData.Value;
                     }
@@ -436,7 +436,7 @@ namespace BralaNix
 
             // The Ignore column shifts every index by one compared with the critical grid, so here
             // Cells[5] is SWType and Cells[6] is SWVersion.
-            DataGridViewCell moreUrlCell = dgrRecommended.Rows[e.RowIndex].Cells[5];
+            DataGridViewCell swTypeCell = dgrRecommended.Rows[e.RowIndex].Cells[5];
 
             // This addes a tooltip to the status icon showing the currently installed version.
             if (e.ColumnIndex == 0)
@@ -445,7 +445,7 @@ namespace BralaNix
                 {
                     DataGridViewCell statusCell = dgrRecommended.Rows[e.RowIndex].Cells[1];
                     DataGridViewCell tooltipData = dgrRecommended.Rows[e.RowIndex].Cells[6];
-                    if (moreUrlCell.Value.ToString() != "")
+                    if (swTypeCell.Value.ToString() != "")
                     {
                         statusCell.ToolTipText = BralaNix.Properties.Resources.strVersion + " " + tooltipData.Value;
                     }
@@ -794,7 +794,7 @@ namespace BralaNix
                     DataRow[] aCResults = ds.AC_Results.Select("guid='" + strGUID + "'");
                     // The cast throws on a DBNull Persistance before anything has been removed, so
                     // the table and the counts stay untouched.
-                    string iPersistance = (string) aCResults[0]["Persistance"];
+                    string strPersistance = (string) aCResults[0]["Persistance"];
                     // The row is removed and both counts are decremented before Persistance is
                     // parsed. A non-numeric Persistance therefore still hides the issue on screen
                     // but saves nothing.
@@ -815,14 +815,14 @@ namespace BralaNix
 
                     ds.Categories.Rows[rowID]["Recommended"] = iCatRecommended-1;
 
-                    // Should it be supressed, iPersistance will not equal some null value
-                    if (iPersistance != null && iPersistance != "")
+                    // Should it be supressed, strPersistance will not equal some null value
+                    if (strPersistance != null && strPersistance != "")
                     {
                         // Converting a DateTime with a culture returns the same value. Only
                         // ToShortDateString below formats it, and it uses the current culture.
                         // Example: Persistance "30" stores the date 30 days after today.
                         DateTime todaysDate = Convert.ToDateTime(System.DateTime.Today, new CultureInfo("en-US"));
-                        DateTime expiryDate = todaysDate.AddDays(Convert.ToDouble(iPersistance));
+                        DateTime expiryDate = todaysDate.AddDays(Convert.ToDouble(strPersistance));
 
                         HCSettings.saveIgnoredIssue(strGUID, expiryDate.ToShortDateString());
                     }
