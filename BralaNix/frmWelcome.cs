@@ -596,7 +596,7 @@ namespace BralaNix
                     // cast throw, and the empty catch then turns the click into a no-op.
                     strTip = (string)selectedRow.Cells[9].Value;
 
-                        showHCToolTip(strHead,strTip,true);         // Added true to denote CRITICAL Grid DGR.
+                        showHCToolTip(strHead,strTip,true);         // true denotes the CRITICAL Grid DGR.
                 }
             }
             catch
@@ -645,7 +645,7 @@ namespace BralaNix
                     // Cells[10] holds Description in this grid.
                     strTip = (string)selectedRow.Cells[10].Value;
 
-                        showHCToolTip(strHead,strTip,false);    // Added false to denote RECOMMENDED Grid DGR.
+                        showHCToolTip(strHead,strTip,false);    // false denotes the RECOMMENDED Grid DGR.
                 }
             }
             catch            
